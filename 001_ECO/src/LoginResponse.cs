@@ -1,0 +1,10 @@
+namespace ECO
+{
+	public class LoginResponse
+	{
+		public bool isValid;
+
+		public DriverData DriverData;
+
+	}
+}
