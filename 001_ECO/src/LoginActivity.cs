@@ -123,6 +123,7 @@ namespace ECO
 					login = ad.GetSelected (e.Position).login;
 					EcoApp.Driver_Id = driver_id;
 					EcoApp.Login = login;	
+					EcoApp.GetPrefer (this).Edit ().PutInt (EcoApp.PREFS_DRIVER_ID, driver_id).PutString (EcoApp.PREFS_LOGIN, login).Commit ();
 				};
 				btLogin = FindViewById<Button> (Resource.Id.btLogin);
 				btLogin.SetTypeface (EcoApp.GetFontNormal (this), Android.Graphics.TypefaceStyle.Normal);

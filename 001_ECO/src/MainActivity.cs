@@ -227,8 +227,8 @@ namespace ECO
 						{
 							EcoApp.Tags.Add( tag );
 						}						
-						// FragmentStatePagerAdapter does not tag fragments, so this lookup may
-						// find nothing; the null checks then skip the update.
+						// HomeAdapter is a FragmentPagerAdapter, which adds each page under the tag
+						// android:switcher:{pager id}:{position}; the null checks skip pages not made yet.
 						var fragment_eco = (fragment_eco) SupportFragmentManager.FindFragmentByTag(string.Format( "android:switcher:{0}:{1}", Resource.Id.viewPager,0));
 						if(fragment_eco !=null && fragment_eco.View != null)
 						{

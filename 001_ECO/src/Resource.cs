@@ -252,8 +252,29 @@ namespace ECO
 			// aapt resource value: 0x7f040003
 			public const int decelerate_cubic = 2130968579;
 			
+			// aapt resource value: 0x7f04000b
+			public const int enter_bottom = 2130968587;
+			
 			// aapt resource value: 0x7f040004
 			public const int fade_in_out = 2130968580;
+			
+			// aapt resource value: 0x7f04000c
+			public const int fadein = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int fadeout = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int hold = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int in_left = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int left_to_right_end = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int left_to_right_start = 2130968593;
 			
 			// aapt resource value: 0x7f040005
 			public const int LinearInterpolator = 2130968581;
@@ -264,14 +285,47 @@ namespace ECO
 			// aapt resource value: 0x7f040007
 			public const int open_next = 2130968583;
 			
+			// aapt resource value: 0x7f040012
+			public const int out_right = 2130968594;
+			
 			// aapt resource value: 0x7f040008
 			public const int popup_hide = 2130968584;
 			
 			// aapt resource value: 0x7f040009
 			public const int popup_show = 2130968585;
 			
+			// aapt resource value: 0x7f040013
+			public const int pull_in_left = 2130968595;
+			
+			// aapt resource value: 0x7f040014
+			public const int pull_in_right = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public const int push_out_left = 2130968597;
+			
+			// aapt resource value: 0x7f040016
+			public const int push_out_right = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public const int push_right_in = 2130968599;
+			
+			// aapt resource value: 0x7f040018
+			public const int push_right_out = 2130968600;
+			
 			// aapt resource value: 0x7f04000a
 			public const int rotate = 2130968586;
+			
+			// aapt resource value: 0x7f040019
+			public const int slide_in_right = 2130968601;
+			
+			// aapt resource value: 0x7f04001a
+			public const int slide_out_bottom = 2130968602;
+			
+			// aapt resource value: 0x7f04001b
+			public const int slide_out_left = 2130968603;
+			
+			// aapt resource value: 0x7f04001c
+			public const int slide_out_top = 2130968604;
 			
 			static Animation()
 			{
@@ -285,6 +339,12 @@ namespace ECO
 		
 		public class Array
 		{
+			
+			// aapt resource value: 0x7f0d0002
+			public const int Day_array = 2131558402;
+			
+			// aapt resource value: 0x7f0d0003
+			public const int driver_mode = 2131558403;
 			
 			// aapt resource value: 0x7f0d0001
 			public const int spinner_date_ranges = 2131558401;
@@ -565,6 +625,15 @@ namespace ECO
 			// aapt resource value: 0x7f06002c
 			public const int common_signin_btn_text_light = 2131099692;
 			
+			// aapt resource value: 0x7f06002f
+			public const int csl_green = 2131099695;
+			
+			// aapt resource value: 0x7f060030
+			public const int csl_red = 2131099696;
+			
+			// aapt resource value: 0x7f060031
+			public const int csl_yellow = 2131099697;
+			
 			// aapt resource value: 0x7f060025
 			public const int dark_font = 2131099685;
 			
@@ -610,11 +679,17 @@ namespace ECO
 			// aapt resource value: 0x7f060024
 			public const int eco_mint_darkest = 2131099684;
 			
+			// aapt resource value: 0x7f060032
+			public const int g_bg = 2131099698;
+			
 			// aapt resource value: 0x7f06002a
 			public const int green = 2131099690;
 			
 			// aapt resource value: 0x7f060026
 			public const int login_bg = 2131099686;
+			
+			// aapt resource value: 0x7f060033
+			public const int menu_item_single_text_color = 2131099699;
 			
 			// aapt resource value: 0x7f060028
 			public const int orange = 2131099688;
@@ -624,6 +699,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f06001c
 			public const int pressed_eco = 2131099676;
+			
+			// aapt resource value: 0x7f060034
+			public const int r_bg = 2131099700;
 			
 			// aapt resource value: 0x7f060029
 			public const int red = 2131099689;
@@ -669,6 +747,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f06001f
 			public const int windowBG = 2131099679;
+			
+			// aapt resource value: 0x7f060035
+			public const int y_bg = 2131099701;
 			
 			static Color()
 			{
@@ -762,6 +843,15 @@ namespace ECO
 			// aapt resource value: 0x7f020005
 			public const int ab_transparent_eco = 2130837509;
 			
+			// aapt resource value: 0x7f020094
+			public const int activity_account_icon = 2130837652;
+			
+			// aapt resource value: 0x7f020095
+			public const int activity_alarms_icon = 2130837653;
+			
+			// aapt resource value: 0x7f020096
+			public const int activity_settings_icon = 2130837654;
+			
 			// aapt resource value: 0x7f020006
 			public const int alarm_battery = 2130837510;
 			
@@ -777,17 +867,29 @@ namespace ECO
 			// aapt resource value: 0x7f02000a
 			public const int alarm_unlock = 2130837514;
 			
+			// aapt resource value: 0x7f020097
+			public const int androidnotification = 2130837655;
+			
 			// aapt resource value: 0x7f02000b
 			public const int arrow_up = 2130837515;
 			
 			// aapt resource value: 0x7f02000c
 			public const int bar_active = 2130837516;
 			
+			// aapt resource value: 0x7f020098
+			public const int behave_default = 2130837656;
+			
 			// aapt resource value: 0x7f02000d
 			public const int bg = 2130837517;
 			
 			// aapt resource value: 0x7f02000e
 			public const int bg2 = 2130837518;
+			
+			// aapt resource value: 0x7f020099
+			public const int bg_drivers_active = 2130837657;
+			
+			// aapt resource value: 0x7f02009a
+			public const int bg_drivers_disactive = 2130837658;
 			
 			// aapt resource value: 0x7f02000f
 			public const int bt_def_selector = 2130837519;
@@ -830,6 +932,15 @@ namespace ECO
 			
 			// aapt resource value: 0x7f02001c
 			public const int cancel_select = 2130837532;
+			
+			// aapt resource value: 0x7f02009b
+			public const int car_left = 2130837659;
+			
+			// aapt resource value: 0x7f02009c
+			public const int car_right = 2130837660;
+			
+			// aapt resource value: 0x7f02009d
+			public const int car_speed = 2130837661;
 			
 			// aapt resource value: 0x7f02001d
 			public const int circle = 2130837533;
@@ -911,6 +1022,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f020037
 			public const int edittext_def_selector = 2130837559;
+			
+			// aapt resource value: 0x7f02009e
+			public const int finish = 2130837662;
 			
 			// aapt resource value: 0x7f020038
 			public const int hour_from = 2130837560;
@@ -1020,6 +1134,15 @@ namespace ECO
 			// aapt resource value: 0x7f02005b
 			public const int Icon = 2130837595;
 			
+			// aapt resource value: 0x7f02009f
+			public const int icon_evt_obd = 2130837663;
+			
+			// aapt resource value: 0x7f0200a0
+			public const int icon_evt_obd_offline = 2130837664;
+			
+			// aapt resource value: 0x7f0200a1
+			public const int icon_evt_obd_online = 2130837665;
+			
 			// aapt resource value: 0x7f02005c
 			public const int indicator = 2130837596;
 			
@@ -1077,6 +1200,12 @@ namespace ECO
 			// aapt resource value: 0x7f02006e
 			public const int progress_secondary_eco = 2130837614;
 			
+			// aapt resource value: 0x7f0200a2
+			public const int regeln2 = 2130837666;
+			
+			// aapt resource value: 0x7f0200a3
+			public const int regeln3 = 2130837667;
+			
 			// aapt resource value: 0x7f02006f
 			public const int selectable_background_eco = 2130837615;
 			
@@ -1113,6 +1242,9 @@ namespace ECO
 			// aapt resource value: 0x7f02007a
 			public const int splash = 2130837626;
 			
+			// aapt resource value: 0x7f0200a4
+			public const int start = 2130837668;
+			
 			// aapt resource value: 0x7f02007b
 			public const int staticmap = 2130837627;
 			
@@ -1136,6 +1268,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f020082
 			public const int tab_unselected_pressed_eco = 2130837634;
+			
+			// aapt resource value: 0x7f0200a5
+			public const int TabButtonBg = 2130837669;
 			
 			// aapt resource value: 0x7f020083
 			public const int tag_bg = 2130837635;
@@ -1201,6 +1336,9 @@ namespace ECO
 		public class Id
 		{
 			
+			// aapt resource value: 0x7f0c00bb
+			public const int AccelerationLineBtn = 2131493051;
+			
 			// aapt resource value: 0x7f0c008d
 			public const int addressBG = 2131493005;
 			
@@ -1210,8 +1348,17 @@ namespace ECO
 			// aapt resource value: 0x7f0c0020
 			public const int alarm_status = 2131492896;
 			
+			// aapt resource value: 0x7f0c00bc
+			public const int alarms = 2131493052;
+			
+			// aapt resource value: 0x7f0c00bd
+			public const int alarms_list = 2131493053;
+			
 			// aapt resource value: 0x7f0c0008
 			public const int bottom = 2131492872;
+			
+			// aapt resource value: 0x7f0c00be
+			public const int BreakLineBtn = 2131493054;
 			
 			// aapt resource value: 0x7f0c009f
 			public const int btLastLoc = 2131493023;
@@ -1231,20 +1378,80 @@ namespace ECO
 			// aapt resource value: 0x7f0c0029
 			public const int btRight = 2131492905;
 			
+			// aapt resource value: 0x7f0c00bf
+			public const int buttonLeft = 2131493055;
+			
 			// aapt resource value: 0x7f0c004e
 			public const int buttonLogin = 2131492942;
 			
 			// aapt resource value: 0x7f0c0028
 			public const int button_separator = 2131492904;
 			
+			// aapt resource value: 0x7f0c00c0
+			public const int buttonRight = 2131493056;
+			
+			// aapt resource value: 0x7f0c00c1
+			public const int C_ACC = 2131493057;
+			
+			// aapt resource value: 0x7f0c00c2
+			public const int C_BR = 2131493058;
+			
+			// aapt resource value: 0x7f0c00c3
+			public const int C_CUR = 2131493059;
+			
+			// aapt resource value: 0x7f0c00c4
+			public const int C_IDL = 2131493060;
+			
+			// aapt resource value: 0x7f0c00c5
+			public const int C_RPM = 2131493061;
+			
+			// aapt resource value: 0x7f0c00c6
+			public const int C_SP = 2131493062;
+			
+			// aapt resource value: 0x7f0c00c7
+			public const int chkbox = 2131493063;
+			
 			// aapt resource value: 0x7f0c00ba
 			public const int corporateRoute = 2131493050;
+			
+			// aapt resource value: 0x7f0c00c8
+			public const int CurveLineBtn = 2131493064;
+			
+			// aapt resource value: 0x7f0c00c9
+			public const int ECO_BEHAVES_STYLE_FORMAT = 2131493065;
+			
+			// aapt resource value: 0x7f0c00ca
+			public const int ECO_BEHAVES_STYLE_FORMAT_ = 2131493066;
+			
+			// aapt resource value: 0x7f0c00cb
+			public const int ECO_BEHAVES_STYLE_FORMAT__ = 2131493067;
+			
+			// aapt resource value: 0x7f0c00cc
+			public const int ECO_BEHAVES_STYLE_FORMAT___ = 2131493068;
+			
+			// aapt resource value: 0x7f0c00cd
+			public const int ECO_BEHAVES_STYLE_FORMAT____ = 2131493069;
+			
+			// aapt resource value: 0x7f0c00ce
+			public const int ECO_BEHAVES_STYLE_FORMAT_____ = 2131493070;
+			
+			// aapt resource value: 0x7f0c00cf
+			public const int ECO_BOLD_FORMAT = 2131493071;
+			
+			// aapt resource value: 0x7f0c00d0
+			public const int ECO_NORMAL_FORMAT = 2131493072;
 			
 			// aapt resource value: 0x7f0c002b
 			public const int eco_scroll = 2131492907;
 			
 			// aapt resource value: 0x7f0c002a
 			public const int eco_scrollview = 2131492906;
+			
+			// aapt resource value: 0x7f0c00d1
+			public const int editTextCont = 2131493073;
+			
+			// aapt resource value: 0x7f0c00d2
+			public const int fragLeft = 2131493074;
 			
 			// aapt resource value: 0x7f0c0063
 			public const int fragmentContainer = 2131492963;
@@ -1264,8 +1471,14 @@ namespace ECO
 			// aapt resource value: 0x7f0c00a2
 			public const int ic_refresh = 2131493026;
 			
+			// aapt resource value: 0x7f0c00d3
+			public const int idleLineBtn = 2131493075;
+			
 			// aapt resource value: 0x7f0c0011
 			public const int imageView1 = 2131492881;
+			
+			// aapt resource value: 0x7f0c00d4
+			public const int img_alarm_type = 2131493076;
 			
 			// aapt resource value: 0x7f0c001c
 			public const int imgAlarmType = 2131492892;
@@ -1279,8 +1492,14 @@ namespace ECO
 			// aapt resource value: 0x7f0c004f
 			public const int indicator = 2131492943;
 			
+			// aapt resource value: 0x7f0c00d5
+			public const int inroute = 2131493077;
+			
 			// aapt resource value: 0x7f0c00b8
 			public const int item1 = 2131493048;
+			
+			// aapt resource value: 0x7f0c00d6
+			public const int itmMarkTrip = 2131493078;
 			
 			// aapt resource value: 0x7f0c000a
 			public const int left = 2131492874;
@@ -1351,6 +1570,12 @@ namespace ECO
 			// aapt resource value: 0x7f0c0089
 			public const int linearLayout9 = 2131493001;
 			
+			// aapt resource value: 0x7f0c00d7
+			public const int linscrollView = 2131493079;
+			
+			// aapt resource value: 0x7f0c00d8
+			public const int list = 2131493080;
+			
 			// aapt resource value: 0x7f0c0021
 			public const int listViewAlarms = 2131492897;
 			
@@ -1359,6 +1584,12 @@ namespace ECO
 			
 			// aapt resource value: 0x7f0c00a3
 			public const int list_rank = 2131493027;
+			
+			// aapt resource value: 0x7f0c00d9
+			public const int login = 2131493081;
+			
+			// aapt resource value: 0x7f0c00da
+			public const int lv = 2131493082;
 			
 			// aapt resource value: 0x7f0c0053
 			public const int map = 2131492947;
@@ -1378,6 +1609,9 @@ namespace ECO
 			// aapt resource value: 0x7f0c00b2
 			public const int menu_inroute = 2131493042;
 			
+			// aapt resource value: 0x7f0c00db
+			public const int menu_map = 2131493083;
+			
 			// aapt resource value: 0x7f0c00b3
 			public const int menu_options = 2131493043;
 			
@@ -1393,6 +1627,12 @@ namespace ECO
 			// aapt resource value: 0x7f0c00af
 			public const int message = 2131493039;
 			
+			// aapt resource value: 0x7f0c00dc
+			public const int newAlarmStatus = 2131493084;
+			
+			// aapt resource value: 0x7f0c00dd
+			public const int no_alarms = 2131493085;
+			
 			// aapt resource value: 0x7f0c0002
 			public const int none = 2131492866;
 			
@@ -1405,14 +1645,26 @@ namespace ECO
 			// aapt resource value: 0x7f0c0069
 			public const int privateContainer = 2131492969;
 			
+			// aapt resource value: 0x7f0c00de
+			public const int privateMessage = 2131493086;
+			
 			// aapt resource value: 0x7f0c00b9
 			public const int privateRoute = 2131493049;
 			
 			// aapt resource value: 0x7f0c00a4
 			public const int progress = 2131493028;
 			
+			// aapt resource value: 0x7f0c00df
+			public const int refresh = 2131493087;
+			
+			// aapt resource value: 0x7f0c00e0
+			public const int refreshBt = 2131493088;
+			
 			// aapt resource value: 0x7f0c00a5
 			public const int refreshContainder = 2131493029;
+			
+			// aapt resource value: 0x7f0c00e1
+			public const int refreshContainer = 2131493089;
 			
 			// aapt resource value: 0x7f0c0055
 			public const int relativeLayout1 = 2131492949;
@@ -1426,11 +1678,23 @@ namespace ECO
 			// aapt resource value: 0x7f0c00b7
 			public const int route_type = 2131493047;
 			
+			// aapt resource value: 0x7f0c00e2
+			public const int RoutesText = 2131493090;
+			
+			// aapt resource value: 0x7f0c00e3
+			public const int RpmLineBtn = 2131493091;
+			
 			// aapt resource value: 0x7f0c0004
 			public const int satellite = 2131492868;
 			
+			// aapt resource value: 0x7f0c00e4
+			public const int scrollRoute = 2131493092;
+			
 			// aapt resource value: 0x7f0c000e
 			public const int scrollView1 = 2131492878;
+			
+			// aapt resource value: 0x7f0c00e5
+			public const int ScrollView1 = 2131493093;
 			
 			// aapt resource value: 0x7f0c0000
 			public const int selected_view = 2131492864;
@@ -1440,6 +1704,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f0c0039
 			public const int slideBraek = 2131492921;
+			
+			// aapt resource value: 0x7f0c00e6
+			public const int slideBreak = 2131493094;
 			
 			// aapt resource value: 0x7f0c003c
 			public const int slideCurve = 2131492924;
@@ -1456,14 +1723,32 @@ namespace ECO
 			// aapt resource value: 0x7f0c00a8
 			public const int slidingmenumain = 2131493032;
 			
+			// aapt resource value: 0x7f0c00e7
+			public const int SpeedLine = 2131493095;
+			
+			// aapt resource value: 0x7f0c00e8
+			public const int spinner = 2131493096;
+			
+			// aapt resource value: 0x7f0c00e9
+			public const int spinner_text = 2131493097;
+			
 			// aapt resource value: 0x7f0c0052
 			public const int spinnerDateSelector = 2131492946;
 			
 			// aapt resource value: 0x7f0c004d
 			public const int spinnerLogin = 2131492941;
 			
+			// aapt resource value: 0x7f0c00ea
+			public const int sprLogin = 2131493098;
+			
 			// aapt resource value: 0x7f0c009a
 			public const int tag_container = 2131493018;
+			
+			// aapt resource value: 0x7f0c00eb
+			public const int tb_alarm_date = 2131493099;
+			
+			// aapt resource value: 0x7f0c00ec
+			public const int tb_alarm_desc = 2131493100;
 			
 			// aapt resource value: 0x7f0c0071
 			public const int tbAddressEnd = 2131492977;
@@ -1489,14 +1774,26 @@ namespace ECO
 			// aapt resource value: 0x7f0c0086
 			public const int tbAvgAcceleration = 2131492998;
 			
+			// aapt resource value: 0x7f0c00ed
+			public const int tbAvgAccelerationVal = 2131493101;
+			
 			// aapt resource value: 0x7f0c0088
 			public const int tbAvgBraking = 2131493000;
+			
+			// aapt resource value: 0x7f0c00ee
+			public const int tbAvgBrakingVal = 2131493102;
 			
 			// aapt resource value: 0x7f0c007c
 			public const int tbAvgFuelConsumption = 2131492988;
 			
+			// aapt resource value: 0x7f0c00ef
+			public const int tbAvgFuelConsumptionVal = 2131493103;
+			
 			// aapt resource value: 0x7f0c007a
 			public const int tbAvgSpeed = 2131492986;
+			
+			// aapt resource value: 0x7f0c00f0
+			public const int tbAvgSpeedVal = 2131493104;
 			
 			// aapt resource value: 0x7f0c0037
 			public const int tbC_ACC = 2131492919;
@@ -1516,6 +1813,12 @@ namespace ECO
 			// aapt resource value: 0x7f0c0040
 			public const int tbC_SP = 2131492928;
 			
+			// aapt resource value: 0x7f0c00f1
+			public const int tbCostPerKM = 2131493105;
+			
+			// aapt resource value: 0x7f0c00f2
+			public const int tbCostPerKMVal = 2131493106;
+			
 			// aapt resource value: 0x7f0c0094
 			public const int tbDate = 2131493012;
 			
@@ -1525,17 +1828,32 @@ namespace ECO
 			// aapt resource value: 0x7f0c006e
 			public const int tbDateStart = 2131492974;
 			
+			// aapt resource value: 0x7f0c00f3
+			public const int tbDetailExpl = 2131493107;
+			
 			// aapt resource value: 0x7f0c0077
 			public const int tbDistance = 2131492983;
 			
 			// aapt resource value: 0x7f0c004a
 			public const int tbDistanceECO = 2131492938;
 			
+			// aapt resource value: 0x7f0c00f4
+			public const int tbDistanceVal = 2131493108;
+			
 			// aapt resource value: 0x7f0c0075
 			public const int tbDrivingTime = 2131492981;
 			
+			// aapt resource value: 0x7f0c00f5
+			public const int tbDrivingTimeVal = 2131493109;
+			
+			// aapt resource value: 0x7f0c00f6
+			public const int tbDynamicBehaviour = 2131493110;
+			
 			// aapt resource value: 0x7f0c002f
 			public const int tbEcoIndex = 2131492911;
+			
+			// aapt resource value: 0x7f0c00f7
+			public const int tbEcoIndexText = 2131493111;
 			
 			// aapt resource value: 0x7f0c0018
 			public const int tbEight = 2131492888;
@@ -1552,14 +1870,23 @@ namespace ECO
 			// aapt resource value: 0x7f0c0080
 			public const int tbFuelCostPerKM = 2131492992;
 			
+			// aapt resource value: 0x7f0c00f8
+			public const int tbGeneralExpl = 2131493112;
+			
 			// aapt resource value: 0x7f0c0098
 			public const int tbHourFrom = 2131493016;
 			
 			// aapt resource value: 0x7f0c0096
 			public const int tbHourTo = 2131493014;
 			
+			// aapt resource value: 0x7f0c00f9
+			public const int tbImaging = 2131493113;
+			
 			// aapt resource value: 0x7f0c0019
 			public const int tbNine = 2131492889;
+			
+			// aapt resource value: 0x7f0c00fa
+			public const int tbNoRoutes = 2131493114;
 			
 			// aapt resource value: 0x7f0c0034
 			public const int tbNumberItems = 2131492916;
@@ -1570,14 +1897,23 @@ namespace ECO
 			// aapt resource value: 0x7f0c0084
 			public const int tbOverRpmDuration = 2131492996;
 			
+			// aapt resource value: 0x7f0c00fb
+			public const int tbOverRpmDurationVal = 2131493115;
+			
 			// aapt resource value: 0x7f0c0082
 			public const int tbOverSpeedDuration = 2131492994;
+			
+			// aapt resource value: 0x7f0c00fc
+			public const int tbOverSpeedDurationVal = 2131493116;
 			
 			// aapt resource value: 0x7f0c006a
 			public const int tbPrivate = 2131492970;
 			
 			// aapt resource value: 0x7f0c00a6
 			public const int tbRefresh = 2131493030;
+			
+			// aapt resource value: 0x7f0c00fd
+			public const int tbrefreshText = 2131493117;
 			
 			// aapt resource value: 0x7f0c0061
 			public const int tbRouteAVGFuel = 2131492961;
@@ -1621,6 +1957,27 @@ namespace ECO
 			// aapt resource value: 0x7f0c0016
 			public const int tbSix = 2131492886;
 			
+			// aapt resource value: 0x7f0c00fe
+			public const int tbSp2 = 2131493118;
+			
+			// aapt resource value: 0x7f0c00ff
+			public const int tbSp3 = 2131493119;
+			
+			// aapt resource value: 0x7f0c0100
+			public const int tbSp4 = 2131493120;
+			
+			// aapt resource value: 0x7f0c0101
+			public const int tbSp5 = 2131493121;
+			
+			// aapt resource value: 0x7f0c0102
+			public const int tbSp6 = 2131493122;
+			
+			// aapt resource value: 0x7f0c0103
+			public const int tbSpeedF = 2131493123;
+			
+			// aapt resource value: 0x7f0c0104
+			public const int tbSpinnerItem = 2131493124;
+			
 			// aapt resource value: 0x7f0c00a9
 			public const int tbSpinnerText = 2131493033;
 			
@@ -1638,6 +1995,12 @@ namespace ECO
 			
 			// aapt resource value: 0x7f0c0048
 			public const int tbTimeECO = 2131492936;
+			
+			// aapt resource value: 0x7f0c0105
+			public const int tbTotalCost = 2131493125;
+			
+			// aapt resource value: 0x7f0c0106
+			public const int tbTotalCostVal = 2131493126;
 			
 			// aapt resource value: 0x7f0c0012
 			public const int tbTwo = 2131492882;
@@ -1735,11 +2098,59 @@ namespace ECO
 			// aapt resource value: 0x7f0c0005
 			public const int terrain = 2131492869;
 			
+			// aapt resource value: 0x7f0c0107
+			public const int textBehavesExpanded = 2131493127;
+			
+			// aapt resource value: 0x7f0c0108
+			public const int textCostExpanded = 2131493128;
+			
+			// aapt resource value: 0x7f0c0109
+			public const int textDistExpanded = 2131493129;
+			
+			// aapt resource value: 0x7f0c010a
+			public const int textFuelExpanded = 2131493130;
+			
+			// aapt resource value: 0x7f0c010b
+			public const int textSpeedExpanded = 2131493131;
+			
+			// aapt resource value: 0x7f0c010c
+			public const int textTimeExpanded = 2131493132;
+			
 			// aapt resource value: 0x7f0c0054
 			public const int textView1 = 2131492948;
 			
+			// aapt resource value: 0x7f0c010d
+			public const int textView10 = 2131493133;
+			
 			// aapt resource value: 0x7f0c00ac
 			public const int textView2 = 2131493036;
+			
+			// aapt resource value: 0x7f0c010e
+			public const int textView3 = 2131493134;
+			
+			// aapt resource value: 0x7f0c010f
+			public const int textView4 = 2131493135;
+			
+			// aapt resource value: 0x7f0c0110
+			public const int textView5 = 2131493136;
+			
+			// aapt resource value: 0x7f0c0111
+			public const int textView6 = 2131493137;
+			
+			// aapt resource value: 0x7f0c0112
+			public const int textView7 = 2131493138;
+			
+			// aapt resource value: 0x7f0c0113
+			public const int textView8 = 2131493139;
+			
+			// aapt resource value: 0x7f0c0114
+			public const int textView9 = 2131493140;
+			
+			// aapt resource value: 0x7f0c0115
+			public const int textViewCont = 2131493141;
+			
+			// aapt resource value: 0x7f0c0116
+			public const int textViewTit = 2131493142;
 			
 			// aapt resource value: 0x7f0c0009
 			public const int top = 2131492873;
@@ -1755,6 +2166,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f0c008c
 			public const int view2 = 2131493004;
+			
+			// aapt resource value: 0x7f0c0117
+			public const int viewPager = 2131493143;
 			
 			// aapt resource value: 0x7f0c00aa
 			public const int webView = 2131493034;
@@ -1812,14 +2226,38 @@ namespace ECO
 		public class Layout
 		{
 			
+			// aapt resource value: 0x7f030025
+			public const int action_imageview = 2130903077;
+			
+			// aapt resource value: 0x7f030026
+			public const int activity_alarms = 2130903078;
+			
+			// aapt resource value: 0x7f030027
+			public const int activity_main = 2130903079;
+			
+			// aapt resource value: 0x7f030028
+			public const int activity_route_map = 2130903080;
+			
 			// aapt resource value: 0x7f030000
 			public const int Activity_Tutorial = 2130903040;
+			
+			// aapt resource value: 0x7f030029
+			public const int ActivityIndicadores = 2130903081;
+			
+			// aapt resource value: 0x7f03002a
+			public const int ActivityMap = 2130903082;
 			
 			// aapt resource value: 0x7f030001
 			public const int alarm_item = 2130903041;
 			
 			// aapt resource value: 0x7f030002
 			public const int Alarms = 2130903042;
+			
+			// aapt resource value: 0x7f03002b
+			public const int alarms_adapter = 2130903083;
+			
+			// aapt resource value: 0x7f03002c
+			public const int Auth = 2130903084;
 			
 			// aapt resource value: 0x7f030003
 			public const int autth = 2130903043;
@@ -1833,17 +2271,50 @@ namespace ECO
 			// aapt resource value: 0x7f030006
 			public const int custom_alert_input = 2130903046;
 			
+			// aapt resource value: 0x7f03002d
+			public const int CustomAlertDialog = 2130903085;
+			
+			// aapt resource value: 0x7f03002e
+			public const int CustomAlertDialogInfo = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int CustomAlertDialogInput = 2130903087;
+			
 			// aapt resource value: 0x7f030007
 			public const int eco_container = 2130903047;
 			
 			// aapt resource value: 0x7f030008
 			public const int eco_header = 2130903048;
 			
+			// aapt resource value: 0x7f030030
+			public const int eco_idling = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int eco_rpm = 2130903089;
+			
 			// aapt resource value: 0x7f030009
 			public const int eco_slides = 2130903049;
 			
+			// aapt resource value: 0x7f030032
+			public const int eco_speed = 2130903090;
+			
 			// aapt resource value: 0x7f03000a
 			public const int eco_subheader = 2130903050;
+			
+			// aapt resource value: 0x7f030033
+			public const int gps_eco = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int gps_route_card = 2130903092;
+			
+			// aapt resource value: 0x7f030035
+			public const int gps_routes = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int left_menu = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public const int left_menu_frame = 2130903095;
 			
 			// aapt resource value: 0x7f03000b
 			public const int Login = 2130903051;
@@ -1869,6 +2340,9 @@ namespace ECO
 			// aapt resource value: 0x7f030012
 			public const int rank_Item = 2130903058;
 			
+			// aapt resource value: 0x7f030038
+			public const int RankRow = 2130903096;
+			
 			// aapt resource value: 0x7f030013
 			public const int road_icon = 2130903059;
 			
@@ -1883,6 +2357,9 @@ namespace ECO
 			
 			// aapt resource value: 0x7f030017
 			public const int route_item_new = 2130903063;
+			
+			// aapt resource value: 0x7f030039
+			public const int RouteDetail = 2130903097;
 			
 			// aapt resource value: 0x7f030018
 			public const int RouteItem = 2130903064;
@@ -1905,11 +2382,23 @@ namespace ECO
 			// aapt resource value: 0x7f03001e
 			public const int slidingmenumain = 2130903070;
 			
+			// aapt resource value: 0x7f03003a
+			public const int spinner_item = 2130903098;
+			
+			// aapt resource value: 0x7f03003b
+			public const int SpinnerItem = 2130903099;
+			
 			// aapt resource value: 0x7f03001f
 			public const int SpinnerText = 2130903071;
 			
+			// aapt resource value: 0x7f03003c
+			public const int StatusBarExpandedLayout = 2130903100;
+			
 			// aapt resource value: 0x7f030020
 			public const int todelete = 2130903072;
+			
+			// aapt resource value: 0x7f03003d
+			public const int tutorial = 2130903101;
 			
 			// aapt resource value: 0x7f030021
 			public const int vpi__tab = 2130903073;
@@ -1936,11 +2425,17 @@ namespace ECO
 		public class Menu
 		{
 			
+			// aapt resource value: 0x7f0e0004
+			public const int activity_main = 2131623940;
+			
 			// aapt resource value: 0x7f0e0000
 			public const int Options = 2131623936;
 			
 			// aapt resource value: 0x7f0e0001
 			public const int Route = 2131623937;
+			
+			// aapt resource value: 0x7f0e0005
+			public const int route_item_single = 2131623941;
 			
 			// aapt resource value: 0x7f0e0002
 			public const int RouteSelect = 2131623938;
@@ -1961,8 +2456,86 @@ namespace ECO
 		public class String
 		{
 			
+			// aapt resource value: 0x7f070081
+			public const int alert_message_header = 2131165313;
+			
+			// aapt resource value: 0x7f070082
+			public const int ALL = 2131165314;
+			
+			// aapt resource value: 0x7f070083
+			public const int api_url = 2131165315;
+			
 			// aapt resource value: 0x7f07001b
 			public const int ApplicationName = 2131165211;
+			
+			// aapt resource value: 0x7f070084
+			public const int behave_acceleration = 2131165316;
+			
+			// aapt resource value: 0x7f070085
+			public const int behave_braking = 2131165317;
+			
+			// aapt resource value: 0x7f070086
+			public const int behave_idle = 2131165318;
+			
+			// aapt resource value: 0x7f070087
+			public const int behave_left_curve = 2131165319;
+			
+			// aapt resource value: 0x7f070088
+			public const int behave_right_curve = 2131165320;
+			
+			// aapt resource value: 0x7f070089
+			public const int behave_rpm = 2131165321;
+			
+			// aapt resource value: 0x7f07008a
+			public const int behave_speed = 2131165322;
+			
+			// aapt resource value: 0x7f07008b
+			public const int btn_cancel = 2131165323;
+			
+			// aapt resource value: 0x7f07008c
+			public const int btn_goback = 2131165324;
+			
+			// aapt resource value: 0x7f07008d
+			public const int btn_retry = 2131165325;
+			
+			// aapt resource value: 0x7f07008e
+			public const int btn_try_again = 2131165326;
+			
+			// aapt resource value: 0x7f07008f
+			public const int c_error_connect_msg = 2131165327;
+			
+			// aapt resource value: 0x7f070090
+			public const int cnx_error = 2131165328;
+			
+			// aapt resource value: 0x7f070091
+			public const int collecting_pirate_treasure_data = 2131165329;
+			
+			// aapt resource value: 0x7f070092
+			public const int err_desc = 2131165330;
+			
+			// aapt resource value: 0x7f070093
+			public const int error_code_msg = 2131165331;
+			
+			// aapt resource value: 0x7f070094
+			public const int error_connect_msg = 2131165332;
+			
+			// aapt resource value: 0x7f070095
+			public const int error_internet = 2131165333;
+			
+			// aapt resource value: 0x7f070096
+			public const int error_msg = 2131165334;
+			
+			// aapt resource value: 0x7f070097
+			public const int finish_dialog_activity_action = 2131165335;
+			
+			// aapt resource value: 0x7f070098
+			public const int finish_entries_activity_action = 2131165336;
+			
+			// aapt resource value: 0x7f070099
+			public const int flag_single = 2131165337;
+			
+			// aapt resource value: 0x7f07009a
+			public const int get_route_fail = 2131165338;
 			
 			// aapt resource value: 0x7f07001a
 			public const int Hello = 2131165210;
@@ -2165,14 +2738,29 @@ namespace ECO
 			// aapt resource value: 0x7f070034
 			public const int guide_app = 2131165236;
 			
+			// aapt resource value: 0x7f07009b
+			public const int HelloDriver = 2131165339;
+			
 			// aapt resource value: 0x7f070033
 			public const int help = 2131165235;
 			
 			// aapt resource value: 0x7f070020
 			public const int idling = 2131165216;
 			
+			// aapt resource value: 0x7f07009c
+			public const int info = 2131165340;
+			
 			// aapt resource value: 0x7f07005e
 			public const int inroute = 2131165278;
+			
+			// aapt resource value: 0x7f07009d
+			public const int intent_start_eco = 2131165341;
+			
+			// aapt resource value: 0x7f07009e
+			public const int invalid_json_format = 2131165342;
+			
+			// aapt resource value: 0x7f07009f
+			public const int invalid_json_format_title = 2131165343;
 			
 			// aapt resource value: 0x7f070068
 			public const int last_7_days = 2131165288;
@@ -2183,6 +2771,12 @@ namespace ECO
 			// aapt resource value: 0x7f070056
 			public const int loading = 2131165270;
 			
+			// aapt resource value: 0x7f0700a0
+			public const int loading_msg = 2131165344;
+			
+			// aapt resource value: 0x7f0700a1
+			public const int loading_route_details = 2131165345;
+			
 			// aapt resource value: 0x7f07003d
 			public const int login = 2131165245;
 			
@@ -2192,11 +2786,32 @@ namespace ECO
 			// aapt resource value: 0x7f070035
 			public const int logout_desc = 2131165237;
 			
+			// aapt resource value: 0x7f0700a2
+			public const int main_IP = 2131165346;
+			
+			// aapt resource value: 0x7f0700a3
+			public const int map_err_desc = 2131165347;
+			
+			// aapt resource value: 0x7f0700a4
+			public const int map_err_title = 2131165348;
+			
 			// aapt resource value: 0x7f07001f
 			public const int mark_trip_as_business = 2131165215;
 			
 			// aapt resource value: 0x7f07001e
 			public const int mark_trip_as_private = 2131165214;
+			
+			// aapt resource value: 0x7f0700a5
+			public const int messaage_download_error_internet = 2131165349;
+			
+			// aapt resource value: 0x7f0700a6
+			public const int messaage_first_launch = 2131165350;
+			
+			// aapt resource value: 0x7f0700a7
+			public const int message_download_error = 2131165351;
+			
+			// aapt resource value: 0x7f0700a8
+			public const int msg_server_nok = 2131165352;
 			
 			// aapt resource value: 0x7f07007e
 			public const int multiselect_mark_as = 2131165310;
@@ -2204,11 +2819,26 @@ namespace ECO
 			// aapt resource value: 0x7f070053
 			public const int my_account = 2131165267;
 			
+			// aapt resource value: 0x7f0700a9
+			public const int network = 2131165353;
+			
 			// aapt resource value: 0x7f07002b
 			public const int newest_route = 2131165227;
 			
+			// aapt resource value: 0x7f0700aa
+			public const int next_step = 2131165354;
+			
+			// aapt resource value: 0x7f0700ab
+			public const int no = 2131165355;
+			
 			// aapt resource value: 0x7f07002f
 			public const int no_alarms = 2131165231;
+			
+			// aapt resource value: 0x7f0700ac
+			public const int no_conenction = 2131165356;
+			
+			// aapt resource value: 0x7f0700ad
+			public const int no_connection_message = 2131165357;
 			
 			// aapt resource value: 0x7f07005b
 			public const int no_internet = 2131165275;
@@ -2228,6 +2858,9 @@ namespace ECO
 			// aapt resource value: 0x7f07005f
 			public const int options_upper = 2131165279;
 			
+			// aapt resource value: 0x7f0700ae
+			public const int other_error = 2131165358;
+			
 			// aapt resource value: 0x7f070042
 			public const int over_rpm = 2131165250;
 			
@@ -2243,14 +2876,26 @@ namespace ECO
 			// aapt resource value: 0x7f070036
 			public const int password = 2131165238;
 			
+			// aapt resource value: 0x7f0700af
+			public const int private_t = 2131165359;
+			
 			// aapt resource value: 0x7f07001c
 			public const int private_trip = 2131165212;
+			
+			// aapt resource value: 0x7f0700b0
+			public const int public_trip = 2131165360;
 			
 			// aapt resource value: 0x7f070045
 			public const int rank_header = 2131165253;
 			
 			// aapt resource value: 0x7f07005d
 			public const int refresh = 2131165277;
+			
+			// aapt resource value: 0x7f0700b1
+			public const int RELOAD_CALENDAR = 2131165361;
+			
+			// aapt resource value: 0x7f0700b2
+			public const int RELOAD_TRIPS = 2131165362;
 			
 			// aapt resource value: 0x7f070063
 			public const int retry = 2131165283;
@@ -2267,11 +2912,17 @@ namespace ECO
 			// aapt resource value: 0x7f070054
 			public const int routes_header = 2131165268;
 			
+			// aapt resource value: 0x7f0700b3
+			public const int server = 2131165363;
+			
 			// aapt resource value: 0x7f070046
 			public const int server_url = 2131165254;
 			
 			// aapt resource value: 0x7f070047
 			public const int server_url_new_api = 2131165255;
+			
+			// aapt resource value: 0x7f0700b4
+			public const int ServerUrl = 2131165364;
 			
 			// aapt resource value: 0x7f070055
 			public const int settings = 2131165269;
@@ -2333,8 +2984,44 @@ namespace ECO
 			// aapt resource value: 0x7f070070
 			public const int tutorial_two = 2131165296;
 			
+			// aapt resource value: 0x7f0700b5
+			public const int txt_tutorial_msg_1 = 2131165365;
+			
+			// aapt resource value: 0x7f0700b6
+			public const int txt_tutorial_msg_10 = 2131165366;
+			
+			// aapt resource value: 0x7f0700b7
+			public const int txt_tutorial_msg_2 = 2131165367;
+			
+			// aapt resource value: 0x7f0700b8
+			public const int txt_tutorial_msg_3 = 2131165368;
+			
+			// aapt resource value: 0x7f0700b9
+			public const int txt_tutorial_msg_4 = 2131165369;
+			
+			// aapt resource value: 0x7f0700ba
+			public const int txt_tutorial_msg_5 = 2131165370;
+			
+			// aapt resource value: 0x7f0700bb
+			public const int txt_tutorial_msg_6 = 2131165371;
+			
+			// aapt resource value: 0x7f0700bc
+			public const int txt_tutorial_msg_7 = 2131165372;
+			
+			// aapt resource value: 0x7f0700bd
+			public const int txt_tutorial_msg_8 = 2131165373;
+			
+			// aapt resource value: 0x7f0700be
+			public const int txt_tutorial_msg_9 = 2131165374;
+			
+			// aapt resource value: 0x7f0700bf
+			public const int url = 2131165375;
+			
 			// aapt resource value: 0x7f070037
 			public const int username = 2131165239;
+			
+			// aapt resource value: 0x7f0700c0
+			public const int weburl = 2131165376;
 			
 			// aapt resource value: 0x7f07002c
 			public const int welcome = 2131165228;
@@ -2344,6 +3031,12 @@ namespace ECO
 			
 			// aapt resource value: 0x7f070061
 			public const int widget_name = 2131165281;
+			
+			// aapt resource value: 0x7f0700c1
+			public const int Without_tags = 2131165377;
+			
+			// aapt resource value: 0x7f0700c2
+			public const int yes = 2131165378;
 			
 			// aapt resource value: 0x7f070067
 			public const int yesterday = 2131165287;
@@ -2469,6 +3162,9 @@ namespace ECO
 		
 		public class Xml
 		{
+			
+			// aapt resource value: 0x7f050002
+			public const int activity_settings = 2131034114;
 			
 			// aapt resource value: 0x7f050000
 			public const int preferences = 2131034112;

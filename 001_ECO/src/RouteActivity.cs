@@ -279,7 +279,7 @@ namespace ECO
             // since none is added before Data.
             string URL = string.Format("{0}Data/TripDetail?TripId={1}", GetString(Resource.String.main_IP), ROUTE_ID);
 
-            string json_data = await RestApi.APITask.GetData(URL);
+            string json_data = await APITask.GetData(URL);
             return json_data;
         }
 
@@ -669,7 +669,7 @@ namespace ECO
         {
             // Unlike the detail request, a slash is added after the base address here.
             string URI = string.Format("{0}/Data/MarkTrip?Tag={1}&TripId={2}", GetString(Resource.String.main_IP), TagID, TripID);
-            string result = await RestApi.APITask.GetData(URI);
+            string result = await APITask.GetData(URI);
 
             return result;
         }

@@ -65,6 +65,7 @@ namespace ECO
 				holder.tbTag = convertView.FindViewById<TextView>(Resource.Id.tbTag);
 				holder.tag_container = convertView.FindViewById<LinearLayout>(Resource.Id.tag_container);
 				holder.tbRouteBehaves = convertView.FindViewById<TextView>(Resource.Id.tbRouteBehaves);
+				holder.chkbox = convertView.FindViewById<CheckableView>(Resource.Id.chkbox);
 				holder.tbRouteAddressEnd.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
 				holder.tbRouteAddressStart.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
 				holder.tbRouteDistance.SetTypeface(EcoApp.GetFontBlack(_context), TypefaceStyle.Normal);
@@ -125,8 +126,7 @@ namespace ECO
 				holder.tbHourTo.Text = route.DATE_END;
 				holder.tbRouteBehaves.Text = route.EVENTS;
 
-				// holder.chkbox is never assigned when the holder is built, so this branch relies
-				// on it having been set elsewhere.
+				// The check views show only while trips are being selected.
 				if (selectMode)
 				{
 					holder.chkbox.Visibility = ViewStates.Visible;

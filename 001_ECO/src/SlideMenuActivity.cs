@@ -23,6 +23,37 @@ namespace ECO
 	{
 		protected Fragment Frag;
 
+		/// <summary>
+		/// Finishes the activity when another screen asks every screen to close, as logout does.
+		/// </summary>
+		private BroadcastReceiver baseActivityReceiver;
+
+		protected void registerBaseActivityReceiver ()
+		{
+			baseActivityReceiver = new BaseActivityReceiver (this);
+			RegisterReceiver (baseActivityReceiver, new IntentFilter ("pl.ecologic.FINISH_ALL_ACTIVITIES_ACTIVITY_ACTION"));
+		}
+
+		protected void unRegisterBaseActivityReceiver ()
+		{
+			UnregisterReceiver (baseActivityReceiver);
+		}
+
+		private class BaseActivityReceiver : BroadcastReceiver
+		{
+			private SlideMenuActivity _activity;
+
+			public BaseActivityReceiver (SlideMenuActivity activity)
+			{
+				_activity = activity;
+			}
+
+			public override void OnReceive (Context context, Intent intent)
+			{
+				_activity.Finish ();
+			}
+		}
+
 
 		private async Task<string> DownloadRankTask ()
 		{

@@ -35,7 +35,7 @@ namespace ECO
 		public fragment_routes(Context context) {
             _context = context;
 		}
-		public StickyHeadersRoutesAdapter RoutesAdapter {
+		public RoutesAdapter RoutesAdapter {
 			get;
 			set;
 		}
@@ -92,7 +92,7 @@ namespace ECO
 			list = view.FindViewById<ListView>(Resource.Id.list);
 			list.ItemsCanFocus = false;
 			list.ChoiceMode = ChoiceMode.MultipleModal;
-			RoutesAdapter = new StickyHeadersRoutesAdapter(_context, Activity, Resources.DisplayMetrics.WidthPixels - (int)(20 * Resources.DisplayMetrics.Density));
+			RoutesAdapter = new RoutesAdapter(_context, Activity, Resources.DisplayMetrics.WidthPixels - (int)(20 * Resources.DisplayMetrics.Density));
 			tbNoRoutes.Visibility = ViewStates.Invisible;
 			list.Adapter = RoutesAdapter;
 			return view;
@@ -120,10 +120,12 @@ namespace ECO
 		}
 
 		public void enableSelection() {
+			RoutesAdapter.selectMode = true;
 			RoutesAdapter.NotifyDataSetChanged();
 		}
 
 		public void disableSelection() {
+			RoutesAdapter.selectMode = false;
 			RoutesAdapter.NotifyDataSetChanged();
 		}
 

@@ -1,0 +1,7 @@
+namespace ECO.Helpers.URL
+{
+}
+
+namespace ECO.Helpers.APITasks
+{
+}
