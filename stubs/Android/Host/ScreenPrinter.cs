@@ -70,7 +70,8 @@ namespace Android.Host
 			if (top is PreferenceActivity settings)
 				foreach (var p in settings.Preferences)
 					Line(1, $"pref {p.Key} {Quote(p.Title)}" + (p is CheckBoxPreference c ? (c.IsChecked(top) ? " [x]" : " [ ]") : string.Empty));
-			PrintView(top.Decor, 0);
+			foreach (var view in top.Decor.VisibleChildren.ToList())
+				PrintView(view, 0);
 			if (top.WindowRoots.Skip(1).FirstOrDefault() is SlidingMenuSharp.SlidingMenu menu && menu.IsMenuShowing) {
 				Line(0, "sliding menu (open):");
 				PrintView(menu, 1);
