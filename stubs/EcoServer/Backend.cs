@@ -32,6 +32,16 @@ namespace EcoServer
 
 		public string Url { get; private set; }
 
+		/// <summary>Every request served, as "METHOD path?query".</summary>
+		public IReadOnlyList<string> Requests {
+			get {
+				lock (gate)
+					return requests.ToList();
+			}
+		}
+
+		readonly List<string> requests = new List<string>();
+
 		/// <summary>The devices registered for push: registration id, driver id and OS.</summary>
 		public List<Registration> Registrations { get; } = new List<Registration>();
 
@@ -69,8 +79,10 @@ namespace EcoServer
 					var path = Regex.Replace(context.Request.Url.AbsolutePath, "/+", "/").Trim('/');
 					var query = HttpUtility.ParseQueryString(context.Request.Url.Query);
 					(int status, string text) answer;
-					lock (gate)
+					lock (gate) {
+						requests.Add(context.Request.HttpMethod + " " + path + context.Request.Url.Query);
 						answer = Handle(context.Request.HttpMethod, path, query, body, context.Request.ContentType);
+					}
 					var bytes = Encoding.UTF8.GetBytes(answer.text ?? string.Empty);
 					context.Response.StatusCode = answer.status;
 					context.Response.ContentType = "application/json; charset=utf-8";

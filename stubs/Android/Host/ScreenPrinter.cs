@@ -134,10 +134,14 @@ namespace Android.Host
 			if (view.BackgroundResource != 0)
 				details.Add("bg=" + Name(view.BackgroundResource));
 			var lp = view.LayoutParameters;
-			if (lp != null && lp.Width >= 0 && name != null)
-				details.Add("w=" + lp.Width);
-			if (lp != null && lp.Height >= 0 && name != null && view is ImageView)
-				details.Add("h=" + lp.Height);
+			if (lp != null && name != null && (view.GetType() == typeof(View) || view is ImageView)) {
+				if (lp.Width >= 0)
+					details.Add("w=" + lp.Width);
+				if (lp.Height >= 0 && view is ImageView)
+					details.Add("h=" + lp.Height);
+			}
+			if (view.Activated && !(view.Parent is ListView))
+				details.Add("[selected]");
 			if (view.Animation != null)
 				details.Add("anim=" + Name(view.Animation.ResourceId));
 			if (name == null && details.Count == 0)
