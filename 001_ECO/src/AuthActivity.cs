@@ -54,8 +54,9 @@ namespace ECO
 				if (loginResponse.isValid) {
 					EcoApp.Driver_Id = loginResponse.DriverData.DRIVER_ID;
 					EcoApp.Login = loginResponse.DriverData.NAME;
-					EcoApp.LogUser(EcoApp.Login, EcoApp.Driver_Id, loginResponse.DriverData.MONITOR, this);
+					// Before LogUser, which stores the new monitor flag that EnableEcoService compares with.
 					EcoApp.EnableEcoService(ApplicationContext, loginResponse.DriverData.MONITOR);
+					EcoApp.LogUser(EcoApp.Login, EcoApp.Driver_Id, loginResponse.DriverData.MONITOR, this);
 					progress.Dismiss ();
 					this.StartActivity (typeof(MainActivity));
                     this.OverridePendingTransition(Resource.Animation.pull_in_right, Resource.Animation.push_out_left);
@@ -67,12 +68,12 @@ namespace ECO
 				}
 			} else {
 					progress.Dismiss ();
-					CustomDialog.CustomAlertDialog (this,GetString(Resource.String.error_msg),GetString(Resource.String.c_error_connect_msg),GetString(Resource.String.yes),GetString(Resource.String.no), () => GetLogin()).Show ();
+					CustomDialog.CustomAlertDialog (this,GetString(Resource.String.error_msg),GetString(Resource.String.c_error_connect_msg),GetString(Resource.String.no),GetString(Resource.String.yes), () => GetLogin()).Show ();
 			}
 			}
 			else
 			{
-				CustomDialog.CustomAlertDialog (this,GetString(Resource.String.error_msg),GetString(Resource.String.error_connect_msg),GetString(Resource.String.yes),GetString(Resource.String.no), () => GetLogin()).Show ();
+				CustomDialog.CustomAlertDialog (this,GetString(Resource.String.error_msg),GetString(Resource.String.error_connect_msg),GetString(Resource.String.no),GetString(Resource.String.yes), () => GetLogin()).Show ();
 
 			}
 

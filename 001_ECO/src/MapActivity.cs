@@ -180,12 +180,12 @@ namespace ECO
 		
 		private void ch ()
 		{
-			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.map_err_desc), GetString (Resource.String.btn_retry), GetString (Resource.String.btn_goback), new Action (GetLastPosition)).Show ();
+			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.map_err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), new Action (GetLastPosition)).Show ();
 		}
 		
 		private void ci ()
 		{
-			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.err_desc), GetString (Resource.String.btn_retry), GetString (Resource.String.btn_goback), new Action (GetLastPosition)).Show ();
+			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), new Action (GetLastPosition)).Show ();
 		}
 	}
 	

@@ -390,7 +390,7 @@ namespace ECO
                         progress.Dismiss();
                         // Choosing yes calls GetRoute again, which shows a new progress dialog and
                         // repeats the whole request.
-                        CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.get_route_fail), GetString(Resource.String.yes), GetString(Resource.String.no), GetRoute).Show();
+                        CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.get_route_fail), GetString(Resource.String.no), GetString(Resource.String.yes), GetRoute).Show();
                     });
                 }
             }
@@ -398,7 +398,7 @@ namespace ECO
             {
                 RunOnUiThread(() =>
                 {
-                    CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.no_connection_message), GetString(Resource.String.yes), GetString(Resource.String.no), GetRoute).Show();
+                    CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.no_connection_message), GetString(Resource.String.no), GetString(Resource.String.yes), GetRoute).Show();
                 });
             }
         }
@@ -622,7 +622,7 @@ namespace ECO
                         {
                             // The retry in the dialog calls MarkTrip directly, so it uses the tag
                             // id and name stored from this click.
-                            CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.no_connection_message), GetString(Resource.String.yes), GetString(Resource.String.no), MarkTrip).Show();
+                            CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.no_connection_message), GetString(Resource.String.no), GetString(Resource.String.yes), MarkTrip).Show();
                         });
                     }
                     

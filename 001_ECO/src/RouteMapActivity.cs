@@ -384,8 +384,8 @@ namespace ECO
         {
             CustomDialog.CustomAlertDialog(this, GetString(Resource.String.info),
                                        GetString(Resource.String.msg_server_nok),
-                                       GetString(Resource.String.btn_try_again),
-                                       GetString(Resource.String.btn_cancel), () => { this.GetLastPosition(); }).Show();
+                                       GetString(Resource.String.btn_cancel),
+                                       GetString(Resource.String.btn_try_again), () => { this.GetLastPosition(); }).Show();
 
         }
         /// <summary>
@@ -395,8 +395,8 @@ namespace ECO
         {
             CustomDialog.CustomAlertDialog(this, GetString(Resource.String.info),
                                GetString(Resource.String.cnx_error),
-                               GetString(Resource.String.btn_try_again),
-                               GetString(Resource.String.btn_cancel), () => { this.GetLastPosition(); }).Show();
+                               GetString(Resource.String.btn_cancel),
+                               GetString(Resource.String.btn_try_again), () => { this.GetLastPosition(); }).Show();
         }
 
 	}

@@ -13,7 +13,7 @@ namespace ECO.Tests
 			var screen = phone.Launch();
 
 			Assert.Equal(new[] { "AuthActivity" }, phone.Device.Activities.Select(a => a.GetType().Name));
-			Assert.Contains("login \"Zaloguj przez TransID\" font=normal", screen);
+			Assert.Contains("login \"Zaloguj\" font=normal", screen);
 			Assert.True(phone.DefaultPrefs.GetBoolean("push_end_route", false));
 			Assert.Empty(phone.Device.Broadcasts);
 			Assert.Contains("[the app is closed]", phone.Do("back"));

@@ -116,7 +116,42 @@ namespace Android.Host
 			Pump();
 		}
 
-		public void Pump() => Looper.Pump(PumpLimit);
+		/// <summary>Lets the app work until it is idle; what it writes to the console goes to the device's log, as on a phone.</summary>
+		public void Pump()
+		{
+			var stdout = Console.Out;
+			Console.SetOut(new LogWriter(this));
+			try {
+				Looper.Pump(PumpLimit);
+			} finally {
+				Console.SetOut(stdout);
+			}
+		}
+
+		sealed class LogWriter : TextWriter
+		{
+			readonly Device device;
+			readonly System.Text.StringBuilder line = new System.Text.StringBuilder();
+
+			public LogWriter(Device device)
+			{
+				this.device = device;
+			}
+
+			public override System.Text.Encoding Encoding => System.Text.Encoding.UTF8;
+
+			public override void Write(char value)
+			{
+				lock (line) {
+					if (value != '\n') {
+						line.Append(value);
+						return;
+					}
+					device.WriteLog("I/stdout: " + line);
+					line.Clear();
+				}
+			}
+		}
 
 		internal void WriteLog(string line)
 		{
