@@ -35,9 +35,6 @@ namespace Android.App
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class ApplicationAttribute : Attribute
 	{
-		public string Label { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -60,10 +57,6 @@ namespace Android.App
 
 	public class Application : ContextWrapper
 	{
-		public Application()
-		{
-		}
-
 		public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
 		{
 		}
@@ -305,7 +298,7 @@ namespace Android.App
 		}
 
 		public Context Context { get; }
-		public bool IsShowing { get; internal set; }
+		internal bool IsShowing { get; set; }
 		internal View ContentView { get; set; }
 
 		public void Show() => Device.Current.ShowDialog(this);
@@ -367,8 +360,6 @@ namespace Android.App
 	[Flags]
 	public enum NotificationFlags
 	{
-		ShowLights = 1,
-		OngoingEvent = 2,
 		AutoCancel = 16
 	}
 
@@ -404,15 +395,12 @@ namespace Android.App
 	public class NotificationManager : Java.Lang.Object
 	{
 		public void Notify(int id, Notification notification) => Device.Current.Notifications[id] = notification;
-		public void Cancel(int id) => Device.Current.Notifications.Remove(id);
 	}
 
 	[Flags]
 	public enum PendingIntentFlags
 	{
-		UpdateCurrent = 0x08000000,
-		CancelCurrent = 0x10000000,
-		OneShot = 0x40000000
+		CancelCurrent = 0x10000000
 	}
 
 	public sealed class PendingIntent : Java.Lang.Object
@@ -445,7 +433,6 @@ namespace Android.App
 
 		public FragmentTransaction BeginTransaction() => new FragmentTransaction(host);
 		public Fragment FindFragmentByTag(string tag) => host.FindByTag(tag) as Fragment;
-		public bool ExecutePendingTransactions() => host.ExecutePending();
 	}
 
 	public class FragmentTransaction : Java.Lang.Object

@@ -19,9 +19,7 @@ namespace Android.Content
 	{
 		ClearTask = 0x00008000,
 		ClearTop = 0x04000000,
-		SingleTop = 0x20000000,
-		NewTask = 0x10000000,
-		NoHistory = 0x40000000
+		NewTask = 0x10000000
 	}
 
 	public abstract class Context : Java.Lang.Object
@@ -77,13 +75,11 @@ namespace Android.Content
 
 		public Intent PutExtra(string name, string value) { EnsureExtras().PutString(name, value); return this; }
 		public Intent PutExtra(string name, long value) { EnsureExtras().PutLong(name, value); return this; }
-		public Intent PutExtra(string name, int value) { EnsureExtras().PutInt(name, value); return this; }
 		public Intent PutExtra(string name, bool value) { EnsureExtras().PutBoolean(name, value); return this; }
 
 		public bool HasExtra(string name) => Extras != null && Extras.ContainsKey(name);
 		public string GetStringExtra(string name) => Extras?.GetString(name);
 		public long GetLongExtra(string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong(name, defaultValue);
-		public bool GetBooleanExtra(string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean(name, defaultValue);
 
 		public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
 		public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
@@ -92,24 +88,15 @@ namespace Android.Content
 
 	public class IntentFilter : Java.Lang.Object
 	{
-		internal readonly List<string> Actions = new List<string>();
-		internal readonly List<string> Categories = new List<string>();
-
-		public IntentFilter()
-		{
-		}
+		readonly string action;
 
 		public IntentFilter(string action)
 		{
-			Actions.Add(action);
+			this.action = action;
 		}
 
-		public void AddAction(string action) => Actions.Add(action);
-		public void AddCategory(string category) => Categories.Add(category);
-
-		/// <summary>The action must be listed and every category of the intent must be in the filter.</summary>
-		internal bool Matches(Intent intent) =>
-			intent.Action != null && Actions.Contains(intent.Action) && intent.Categories.All(Categories.Contains);
+		/// <summary>The action must match, and an intent with categories needs a filter that names them, which this one never does.</summary>
+		internal bool Matches(Intent intent) => intent.Action == action && intent.Categories.Count == 0;
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object
@@ -137,8 +124,6 @@ namespace Android.Content
 	public sealed class BroadcastReceiverAttribute : Attribute
 	{
 		public bool Enabled { get; set; } = true;
-		public bool Exported { get; set; }
-		public string Name { get; set; }
 		public string Permission { get; set; }
 	}
 
@@ -159,7 +144,6 @@ namespace Android.Content
 		bool Contains(string key);
 		bool GetBoolean(string key, bool defValue);
 		int GetInt(string key, int defValue);
-		long GetLong(string key, long defValue);
 		string GetString(string key, string defValue);
 		ISharedPreferencesEditor Edit();
 	}
@@ -168,12 +152,9 @@ namespace Android.Content
 	{
 		ISharedPreferencesEditor PutBoolean(string key, bool value);
 		ISharedPreferencesEditor PutInt(string key, int value);
-		ISharedPreferencesEditor PutLong(string key, long value);
 		ISharedPreferencesEditor PutString(string key, string value);
 		ISharedPreferencesEditor Remove(string key);
-		ISharedPreferencesEditor Clear();
 		bool Commit();
-		void Apply();
 	}
 }
 
@@ -197,8 +178,6 @@ namespace Android.Content.PM
 	public enum LaunchMode
 	{
 		Multiple = 0,
-		SingleTop = 1,
-		SingleTask = 2,
 		SingleInstance = 3
 	}
 
@@ -220,9 +199,6 @@ namespace Android.Content.PM
 	{
 		public void SetComponentEnabledSetting(ComponentName componentName, ComponentEnabledState newState, ComponentEnableOption flags) =>
 			Device.Current.SetComponentState(componentName.ClassName, newState);
-
-		public ComponentEnabledState GetComponentEnabledSetting(ComponentName componentName) =>
-			Device.Current.GetComponentState(componentName.ClassName);
 	}
 }
 

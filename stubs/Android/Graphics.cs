@@ -38,7 +38,6 @@ namespace Android.Graphics
 		public static Color White => new Color(255, 255, 255);
 		public static Color Black => new Color(0, 0, 0);
 		public static Color Red => new Color(255, 0, 0);
-		public static Color Transparent => new Color(0);
 
 		public int ToArgb() => argb;
 
@@ -75,8 +74,6 @@ namespace Android.Graphics
 
 		/// <summary>The asset path or family the face was made from.</summary>
 		public string Name { get; }
-
-		public static Typeface Default { get; } = new Typeface("sans-serif");
 
 		public static Typeface CreateFromAsset(AssetManager mgr, string path)
 		{
@@ -157,7 +154,6 @@ namespace Android.Graphics
 			}
 
 			public static Config Rgb565 { get; } = new Config("RGB_565");
-			public static Config Argb8888 { get; } = new Config("ARGB_8888");
 			public override string ToString() => name;
 		}
 	}
@@ -180,10 +176,7 @@ namespace Android.Text
 {
 	public enum SpanTypes
 	{
-		InclusiveExclusive = 17,
-		InclusiveInclusive = 18,
-		ExclusiveExclusive = 33,
-		ExclusiveInclusive = 34
+		ExclusiveExclusive = 33
 	}
 
 	public interface ISpanned : ICharSequence
@@ -205,12 +198,6 @@ namespace Android.Text
 			text = source ?? string.Empty;
 		}
 
-		public SpannableString(ICharSequence source) : this(source?.ToString())
-		{
-			if (source is SpannableString s)
-				Spans.AddRange(s.Spans);
-		}
-
 		public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
 		{
 			if (start < 0 || end > text.Length || start > end)
@@ -218,7 +205,6 @@ namespace Android.Text
 			Spans.Add((what, start, end));
 		}
 
-		public char CharAt(int index) => text[index];
 		public int Length() => text.Length;
 
 		public ICharSequence SubSequenceFormatted(int start, int end)
@@ -230,8 +216,6 @@ namespace Android.Text
 		}
 
 		public override string ToString() => text;
-		public IEnumerator<char> GetEnumerator() => text.GetEnumerator();
-		IEnumerator IEnumerable.GetEnumerator() => text.GetEnumerator();
 	}
 
 	public class TextPaint : Android.Graphics.Paint

@@ -11,12 +11,6 @@ namespace Java.Lang
 		{
 		}
 
-		public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
-		{
-		}
-
-		public IntPtr Handle => IntPtr.Zero;
-
 		public void Dispose()
 		{
 			Dispose(true);
@@ -28,14 +22,11 @@ namespace Java.Lang
 
 		public static implicit operator Object(string value) => value == null ? null : new String(value);
 		public static implicit operator Object(bool value) => new Boolean(value);
-		public static implicit operator Object(int value) => new Integer(value);
-		public static implicit operator Object(long value) => new Long(value);
 		public static implicit operator Object(string[] value) => value == null ? null : new JavaArray(value);
 	}
 
-	public interface ICharSequence : IEnumerable<char>
+	public interface ICharSequence
 	{
-		char CharAt(int index);
 		int Length();
 		ICharSequence SubSequenceFormatted(int start, int end);
 		string ToString();
@@ -50,12 +41,9 @@ namespace Java.Lang
 			this.value = value ?? string.Empty;
 		}
 
-		public char CharAt(int index) => value[index];
 		public int Length() => value.Length;
 		public ICharSequence SubSequenceFormatted(int start, int end) => new String(value.Substring(start, end - start));
 		public override string ToString() => value;
-		public IEnumerator<char> GetEnumerator() => value.GetEnumerator();
-		IEnumerator IEnumerable.GetEnumerator() => value.GetEnumerator();
 	}
 
 	public sealed class Boolean : Object
@@ -67,28 +55,6 @@ namespace Java.Lang
 
 		public bool Value { get; }
 		public override string ToString() => Value ? "true" : "false";
-	}
-
-	public sealed class Integer : Object
-	{
-		public Integer(int value)
-		{
-			Value = value;
-		}
-
-		public int Value { get; }
-		public override string ToString() => Value.ToString();
-	}
-
-	public sealed class Long : Object
-	{
-		public Long(long value)
-		{
-			Value = value;
-		}
-
-		public long Value { get; }
-		public override string ToString() => Value.ToString();
 	}
 
 	public sealed class JavaArray : Object

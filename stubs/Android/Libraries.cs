@@ -44,7 +44,6 @@ namespace SlidingMenuSharp
 		public bool IsMenuShowing { get; private set; }
 
 		public void Toggle() => IsMenuShowing = !IsMenuShowing;
-		public void ShowMenu() => IsMenuShowing = true;
 		public void ShowContent() => IsMenuShowing = false;
 
 		static int Checked(int resId)
@@ -190,12 +189,7 @@ namespace Com.Nostra13.Universalimageloader.Core.Assist
 {
 	public enum ImageScaleType
 	{
-		None,
-		NoneSafe,
-		InSampledPowerOf2,
-		InSampleInt,
-		Exactly,
-		ExactlyStretched
+		Exactly
 	}
 
 	public class FailReason : Java.Lang.Object
@@ -357,17 +351,6 @@ namespace Android.Gms.Maps.Model
 		public int Color { get; }
 	}
 
-	public sealed class CameraPosition : Java.Lang.Object
-	{
-		internal CameraPosition(LatLng target, float zoom)
-		{
-			Target = target;
-			Zoom = zoom;
-		}
-
-		public LatLng Target { get; }
-		public float Zoom { get; }
-	}
 }
 
 namespace Android.Gms.Maps
@@ -424,19 +407,11 @@ namespace Android.Gms.Maps
 		public void AnimateCamera(CameraUpdate update)
 		{
 			Camera = update;
-			var target = update.Target ?? new LatLng((update.Bounds.Southwest.Latitude + update.Bounds.Northeast.Latitude) / 2,
-				(update.Bounds.Southwest.Longitude + update.Bounds.Northeast.Longitude) / 2);
-			CameraChange?.Invoke(this, new CameraChangeEventArgs(new CameraPosition(target, update.Zoom)));
+			CameraChange?.Invoke(this, new CameraChangeEventArgs());
 		}
 
 		public class CameraChangeEventArgs : EventArgs
 		{
-			public CameraChangeEventArgs(CameraPosition position)
-			{
-				Position = position;
-			}
-
-			public CameraPosition Position { get; }
 		}
 	}
 
@@ -551,10 +526,7 @@ public abstract class PushHandlerServiceBase : Service
 {
 	protected PushHandlerServiceBase(params string[] senderIds)
 	{
-		SenderIds = senderIds;
 	}
-
-	public string[] SenderIds { get; }
 
 	internal void HandleIntent(Context context, Intent intent)
 	{

@@ -52,7 +52,6 @@ namespace Android.Util
 	public static class Log
 	{
 		public static int Verbose(string tag, string msg) => Write("V", tag, msg);
-		public static int Debug(string tag, string msg) => Write("D", tag, msg);
 		public static int Info(string tag, string msg) => Write("I", tag, msg);
 		public static int Warn(string tag, string msg) => Write("W", tag, msg);
 		public static int Error(string tag, string msg) => Write("E", tag, msg);
@@ -66,9 +65,6 @@ namespace Android.Util
 
 	public interface IAttributeSet
 	{
-		int AttributeCount { get; }
-		string GetAttributeName(int index);
-		string GetAttributeValue(int index);
 		string GetAttributeValue(string namespaceUri, string attribute);
 	}
 
@@ -76,10 +72,7 @@ namespace Android.Util
 	{
 		Px = 0,
 		Dip = 1,
-		Sp = 2,
-		Pt = 3,
-		In = 4,
-		Mm = 5
+		Sp = 2
 	}
 
 	public class DisplayMetrics : Java.Lang.Object
@@ -98,7 +91,6 @@ namespace Android.Util
 		public bool ValueAt(int index) => values.Values[index];
 		public bool Get(int key) => values.TryGetValue(key, out var v) && v;
 		public void Put(int key, bool value) => values[key] = value;
-		public void Delete(int key) => values.Remove(key);
 		public void Clear() => values.Clear();
 	}
 }
@@ -109,29 +101,18 @@ namespace Android.OS
 	{
 		internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
 
-		public bool IsEmpty => Values.Count == 0;
-		public ICollection<string> KeySet() => Values.Keys;
 		public bool ContainsKey(string key) => Values.ContainsKey(key);
 		public void PutString(string key, string value) => Values[key] = value;
 		public void PutLong(string key, long value) => Values[key] = value;
-		public void PutInt(string key, int value) => Values[key] = value;
 		public void PutBoolean(string key, bool value) => Values[key] = value;
 		public string GetString(string key) => Values.TryGetValue(key, out var v) ? v as string ?? v?.ToString() : null;
-		public long GetLong(string key, long defaultValue) => Values.TryGetValue(key, out var v) && v is long l ? l : v is int i ? i : defaultValue;
-		public int GetInt(string key, int defaultValue) => Values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-		public bool GetBoolean(string key, bool defaultValue) => Values.TryGetValue(key, out var v) && v is bool b ? b : defaultValue;
+		public long GetLong(string key, long defaultValue) => Values.TryGetValue(key, out var v) && v is long l ? l : defaultValue;
 	}
 
 	/// <summary>Posts to the UI thread's message queue, as a Handler made on the main looper does.</summary>
 	public class Handler : Java.Lang.Object
 	{
 		readonly Looper looper = Device.Current.Looper;
-
-		public bool Post(Action action)
-		{
-			looper.Post(action, 0);
-			return true;
-		}
 
 		public bool PostDelayed(Action action, long delayMillis)
 		{
@@ -218,16 +199,13 @@ namespace Android.Media
 {
 	public enum RingtoneType
 	{
-		Ringtone = 1,
-		Notification = 2,
-		Alarm = 4,
-		All = 7
+		Notification = 2
 	}
 
 	public static class RingtoneManager
 	{
 		public static Android.Net.Uri GetDefaultUri(RingtoneType type) =>
-			Android.Net.Uri.Parse("content://settings/system/" + (type == RingtoneType.Notification ? "notification_sound" : type.ToString().ToLowerInvariant()));
+			Android.Net.Uri.Parse("content://settings/system/notification_sound");
 	}
 }
 
@@ -246,8 +224,6 @@ namespace Android.Locations
 {
 	public class Location : Java.Lang.Object
 	{
-		public double Latitude { get; set; }
-		public double Longitude { get; set; }
 	}
 }
 

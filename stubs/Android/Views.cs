@@ -22,9 +22,7 @@ namespace Android.Views
 
 	public enum WindowFeatures
 	{
-		NoTitle = 1,
-		IndeterminateProgress = 5,
-		ActionBar = 8
+		IndeterminateProgress = 5
 	}
 
 	public class InflateException : RuntimeException
@@ -55,7 +53,6 @@ namespace Android.Views
 		public ViewGroup Parent { get; internal set; }
 		public int Width { get; internal set; }
 		public bool Activated { get; set; }
-		public Java.Lang.Object Tag { get; set; }
 		public Animation Animation { get; private set; }
 		internal int BackgroundResource { get; private set; }
 		/// <summary>A name for views that have no resource id, so the console can still reach them.</summary>
@@ -200,7 +197,6 @@ namespace Android.Views
 
 		public class LayoutParams : Java.Lang.Object
 		{
-			public const int FillParent = -1;
 			public const int MatchParent = -1;
 			public const int WrapContent = -2;
 
@@ -248,13 +244,9 @@ namespace Android.Views
 	public interface IMenu
 	{
 		IMenuItem Add(ICharSequence title);
-		IMenuItem Add(string title);
-		IMenuItem Add(int groupId, int itemId, int order, ICharSequence title);
 		IMenuItem Add(int groupId, int itemId, int order, string title);
 		void Clear();
 		IMenuItem FindItem(int id);
-		IMenuItem GetItem(int index);
-		int Size();
 	}
 
 	public interface IMenuItem
@@ -308,7 +300,6 @@ namespace Android.Views.Animations
 
 		public class AnimationEndEventArgs : EventArgs
 		{
-			public Animation Animation { get; set; }
 		}
 	}
 

@@ -47,7 +47,6 @@ namespace Android.Widget
 		}
 
 		public Typeface Typeface { get; private set; }
-		public int CurrentTextColor => TextColor?.ToArgb() ?? Color.Black.ToArgb();
 		internal Color? TextColor { get; private set; }
 
 		public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
@@ -225,28 +224,24 @@ namespace Android.Widget
 		public event EventHandler<ItemClickEventArgs> ItemClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
-		internal void RaiseItemClick(View view, int position, long id) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
-		internal void RaiseItemSelected(View view, int position, long id) => ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, id));
+		internal void RaiseItemClick(int position, long id) => ItemClick?.Invoke(this, new ItemClickEventArgs(position, id));
+		internal void RaiseItemSelected(int position, long id) => ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position, id));
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+			public ItemClickEventArgs(int position, long id)
 			{
-				Parent = parent;
-				View = view;
 				Position = position;
 				Id = id;
 			}
 
-			public AdapterView Parent { get; }
-			public View View { get; }
 			public int Position { get; }
 			public long Id { get; }
 		}
 
 		public class ItemSelectedEventArgs : ItemClickEventArgs
 		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id)
+			public ItemSelectedEventArgs(int position, long id) : base(position, id)
 			{
 			}
 		}
@@ -286,10 +281,6 @@ namespace Android.Widget
 		SparseBooleanArray checkStates;
 		IMultiChoiceModeListener multiChoiceListener;
 		HostActionMode actionMode;
-
-		public ListView(Context context) : this(context, null)
-		{
-		}
 
 		public ListView(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
@@ -359,7 +350,7 @@ namespace Android.Widget
 				SetItemChecked(position, !IsItemChecked(position));
 				return;
 			}
-			RaiseItemClick(Children.ElementAtOrDefault(position), position, adapter.GetItemId(position));
+			RaiseItemClick(position, adapter.GetItemId(position));
 		}
 
 		/// <summary>A long press starts the modal selection through the multi-choice listener and checks the row.</summary>
@@ -435,10 +426,6 @@ namespace Android.Widget
 		int notified = -1;
 		bool dirty;
 
-		public Spinner(Context context) : this(context, null)
-		{
-		}
-
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
 			observer = new Observer(() => { dirty = true; RequestLayout(); });
@@ -483,7 +470,7 @@ namespace Android.Widget
 				if (notified != selected) {
 					notified = selected;
 					int position = selected;
-					Device.Current.Looper.Post(() => RaiseItemSelected(row, position, adapter.GetItemId(position)), 0);
+					Device.Current.Looper.Post(() => RaiseItemSelected(position, adapter.GetItemId(position)), 0);
 				}
 			}
 			foreach (var child in Children.ToArray())
@@ -539,10 +526,7 @@ namespace Android.Widget
 		public RemoteViews(string packageName, int layoutId)
 		{
 			Device.Current.ResourceTable.NameOf(layoutId);
-			LayoutId = layoutId;
 		}
-
-		public int LayoutId { get; }
 
 		public void SetTextViewText(int viewId, string text) => Texts[viewId] = text;
 	}

@@ -13,10 +13,9 @@ namespace Android.Host
 		internal readonly List<HostMenuItem> Items = new List<HostMenuItem>();
 
 		public IMenuItem Add(ICharSequence title) => Add(0, 0, 0, title);
-		public IMenuItem Add(string title) => Add(0, 0, 0, title);
 		public IMenuItem Add(int groupId, int itemId, int order, string title) => Add(groupId, itemId, order, new Java.Lang.String(title));
 
-		public IMenuItem Add(int groupId, int itemId, int order, ICharSequence title)
+		IMenuItem Add(int groupId, int itemId, int order, ICharSequence title)
 		{
 			var item = new HostMenuItem(itemId, title);
 			Items.Add(item);
@@ -25,8 +24,6 @@ namespace Android.Host
 
 		public void Clear() => Items.Clear();
 		public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
-		public IMenuItem GetItem(int index) => Items[index];
-		public int Size() => Items.Count;
 	}
 
 	sealed class HostMenuItem : Java.Lang.Object, IMenuItem

@@ -282,9 +282,6 @@ namespace Android.Host
 			this.table = table;
 		}
 
-		public int AttributeCount => attributes.Length;
-		public string GetAttributeName(int index) => attributes[index].Name.LocalName;
-		public string GetAttributeValue(int index) => attributes[index].Value;
 		public string GetAttributeValue(string namespaceUri, string attribute) => attributes.FirstOrDefault(a => a.Name.LocalName == attribute)?.Value;
 
 		public string this[string name] => GetAttributeValue(null, name);
@@ -341,7 +338,6 @@ namespace Android.Host
 
 		public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
 		public int GetInt(string key, int defValue) => Get(key, defValue);
-		public long GetLong(string key, long defValue) => Get(key, defValue);
 		public string GetString(string key, string defValue) => Get(key, defValue);
 		public ISharedPreferencesEditor Edit() => new Editor(this);
 
@@ -349,7 +345,6 @@ namespace Android.Host
 		{
 			readonly SharedPreferences prefs;
 			readonly List<Action<Dictionary<string, object>>> changes = new List<Action<Dictionary<string, object>>>();
-			bool clear;
 
 			public Editor(SharedPreferences prefs)
 			{
@@ -364,7 +359,6 @@ namespace Android.Host
 
 			public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
 			public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-			public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
 			public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
 
 			public ISharedPreferencesEditor Remove(string key)
@@ -373,17 +367,9 @@ namespace Android.Host
 				return this;
 			}
 
-			public ISharedPreferencesEditor Clear()
-			{
-				clear = true;
-				return this;
-			}
-
 			public bool Commit()
 			{
 				lock (prefs.values) {
-					if (clear)
-						prefs.values.Clear();
 					foreach (var change in changes)
 						change(prefs.values);
 					Directory.CreateDirectory(Path.GetDirectoryName(prefs.path));
@@ -392,7 +378,6 @@ namespace Android.Host
 				return true;
 			}
 
-			public void Apply() => Commit();
 		}
 	}
 }
