@@ -49,6 +49,21 @@ namespace ECO.Tests
 		}
 
 		[Fact]
+		public void FailedTripDetailsAreAskedAgainByYes()
+		{
+			using var phone = OnRoutesTab();
+			phone.StopBackend();
+
+			var screen = phone.Do("item list 1");
+
+			Assert.Contains("textViewCont \"Nie udało się pobrać trasy. Spróbować ponownie?\"", screen);
+			phone.StartBackend();
+			screen = phone.Do("tap Tak");
+			Assert.DoesNotContain("dialog:", screen);
+			Assert.Contains("tbDrivingTime \"0:45\"", screen);
+		}
+
+		[Fact]
 		public void OnlyWifiHidesTheMapPictureOnMobileData()
 		{
 			using var phone = OnRoutesTab();
