@@ -128,9 +128,10 @@ namespace Android.Host
 
 		Activity App => device.CrashReport == null && device.Top != null ? device.Top : throw new ConsoleException("the app is not running");
 
+		/// <summary>Runs a user's action in the app, which must be running.</summary>
 		void OnApp(Action action)
 		{
-			var top = App;
+			_ = App;
 			device.Run(action);
 		}
 
@@ -160,17 +161,20 @@ namespace Android.Host
 			var intent = new Intent(PushClient.MessageAction).AddCategory(device.PackageName);
 			foreach (Match m in Regex.Matches(arguments, "(\\w+)=(\"([^\"]*)\"|\\S*)"))
 				intent.PutExtra(m.Groups[1].Value, m.Groups[3].Success ? m.Groups[3].Value : m.Groups[2].Value);
-			var top = App;
-			device.Run(() => device.SendBroadcast(intent));
+			OnApp(() => device.SendBroadcast(intent));
 		}
 
+		/// <summary>Starts an activity as another app would: over the top one, or in a new task when none is open.</summary>
 		void Start(string name)
 		{
-			var top = App;
+			if (device.CrashReport != null || device.Application == null)
+				throw new ConsoleException("the app is not running; relaunch it");
+			var top = device.Top;
 			var type = device.AppAssembly.GetTypes().Concat(typeof(Activity).Assembly.GetTypes())
 				.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && (t.Name == name || t.FullName == name))
 				?? throw new ConsoleException($"no activity '{name}'");
-			device.Run(() => device.StartActivity(new Intent(top, type), top, -1, null));
+			var intent = top == null ? new Intent(device.Application, type).AddFlags(ActivityFlags.NewTask) : new Intent(top, type);
+			device.Run(() => device.StartActivity(intent, top, -1, null));
 		}
 
 		/// <summary>A view of the screen by id name, by the stand-in's name for it, by its menu item, or by its text.</summary>
