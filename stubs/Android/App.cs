@@ -298,7 +298,6 @@ namespace Android.App
 		}
 
 		public Context Context { get; }
-		internal bool IsShowing { get; set; }
 		internal View ContentView { get; set; }
 
 		public void Show() => Device.Current.ShowDialog(this);

@@ -326,8 +326,6 @@ namespace Android.Widget
 			}
 		}
 
-		internal ActionMode ActionMode => actionMode;
-
 		public void SetMultiChoiceModeListener(IMultiChoiceModeListener listener) => multiChoiceListener = listener;
 
 		public void ClearChoices()

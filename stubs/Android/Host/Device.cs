@@ -297,7 +297,6 @@ namespace Android.Host
 				throw new WindowManager.BadTokenException("Unable to add window -- token is not valid; is your activity running?");
 			if (!owner.Dialogs.Contains(dialog))
 				owner.Dialogs.Add(dialog);
-			dialog.IsShowing = true;
 			RequestLayout();
 		}
 
@@ -305,7 +304,6 @@ namespace Android.Host
 		{
 			foreach (var activity in stack)
 				activity.Dialogs.Remove(dialog);
-			dialog.IsShowing = false;
 		}
 
 		internal void StartActivity(Intent intent, Activity caller, int requestCode, HostedFragment fragment)
