@@ -537,9 +537,9 @@ namespace ECO
         {
             //-----menu popup-----
             mPopup.Menu.Clear();
-            // First throws if the route list held in EcoApp has no entry for this trip id, for
-            // example when the screen is opened with an id that was not loaded into that list.
-            string TagNAME = EcoApp.RouteItems.First(x => x.ID == ROUTE_ID).TAG;
+            // A trip that is not in the route list held in EcoApp (opened from a push, or for
+            // another period) has no tag known here and is handled as an empty tag.
+            string TagNAME = EcoApp.RouteItems.FirstOrDefault(x => x.ID == ROUTE_ID)?.TAG;
 
             // With no tag stored, the private or public label stands in as the current tag name,
             // so that option is left out of the popup below.
@@ -641,7 +641,7 @@ namespace ECO
             // banner and the popup unchanged. A null result would throw here.
             if (string.Equals(result.Trim().Replace("\"", string.Empty), "OK"))
             {
-                RouteItem item = EcoApp.RouteItems.First(m => (m.ID == ROUTE_ID));
+                RouteItem item = EcoApp.RouteItems.FirstOrDefault(m => (m.ID == ROUTE_ID)) ?? new RouteItem();
                 // A negative tag id marks the trip private and any tag id of zero or more makes it
                 // public; the local route item is updated to match so the list agrees without a
                 // reload.

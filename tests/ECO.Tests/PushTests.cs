@@ -65,6 +65,42 @@ namespace ECO.Tests
 		}
 
 		[Fact]
+		public void APushForATripOutsideTheLoadedListOpensItAndMarksItOnTheBackend()
+		{
+			using var phone = Registered();
+			phone.Do("push id=103 title=\"Koniec trasy\" content=\"Trasa zakończona\" distance=134.2");
+
+			var screen = phone.Do("notification 1");
+			Assert.Contains("tbDistance \"134.2\"", screen);
+			screen = phone.Do("tap itmMarkTrip");
+			Assert.Contains("popup: 0 \"Wszystkie\" | 1 \"Bez tagów\" | 2 \"Delegacja\" | 3 \"Dojazd\" | 4 \"Klient\"", screen);
+			phone.Do("popup 4");
+
+			Assert.Contains("GET Data/MarkTrip?Tag=3&TripId=103", phone.Backend.Requests);
+			phone.Do("back");
+			phone.Do("select spinner 1");
+			screen = phone.Do("tap TRASY");
+			Assert.Contains("tbTag \"Klient\"", screen.Substring(screen.IndexOf("tbDate \"13.12.2026\"")));
+		}
+
+		[Fact]
+		public void APushToAClosedAppPostsItsNotificationWhoseTapOpensTheTrip()
+		{
+			using var phone = Registered();
+			phone.Do("back");
+			Assert.Null(phone.Top);
+
+			var screen = phone.Do(Message.Replace("id=101", "id=102"));
+
+			Assert.Contains("#1 \"Trasa zakończona\"", screen);
+			phone.Do("notification 1");
+			Assert.Equal(new[] { "RouteActivity" }, phone.Device.Activities.Select(a => a.GetType().Name));
+			Assert.Contains("GET Data/TripDetail?TripId=102", phone.Backend.Requests);
+			phone.Do("back");
+			Assert.Equal("MainActivity", phone.Top);
+		}
+
+		[Fact]
 		public void LogoutUnregistersTheDeviceFromTheBackend()
 		{
 			using var phone = Registered();

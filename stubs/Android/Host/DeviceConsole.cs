@@ -161,14 +161,21 @@ namespace Android.Host
 			var intent = new Intent(PushClient.MessageAction).AddCategory(device.PackageName);
 			foreach (Match m in Regex.Matches(arguments, "(\\w+)=(\"([^\"]*)\"|\\S*)"))
 				intent.PutExtra(m.Groups[1].Value, m.Groups[3].Success ? m.Groups[3].Value : m.Groups[2].Value);
-			OnApp(() => device.SendBroadcast(intent));
+			RequireProcess();
+			device.Run(() => device.SendBroadcast(intent));
+		}
+
+		/// <summary>A message or another app's start reaches the app while its process runs, with or without a screen open.</summary>
+		void RequireProcess()
+		{
+			if (device.CrashReport != null || device.Application == null)
+				throw new ConsoleException("the app is not running; relaunch it");
 		}
 
 		/// <summary>Starts an activity as another app would: over the top one, or in a new task when none is open.</summary>
 		void Start(string name)
 		{
-			if (device.CrashReport != null || device.Application == null)
-				throw new ConsoleException("the app is not running; relaunch it");
+			RequireProcess();
 			var top = device.Top;
 			var type = device.AppAssembly.GetTypes().Concat(typeof(Activity).Assembly.GetTypes())
 				.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && (t.Name == name || t.FullName == name))
