@@ -101,7 +101,7 @@ namespace ECO
 			case 0:
 					return "Wypięcie urządzenia";
 			default:
-					return string.Empty;
+					return desc ?? string.Empty;
 			}
 		}
 

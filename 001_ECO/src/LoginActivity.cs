@@ -58,8 +58,9 @@ namespace ECO
 			string response=null;
 			try {
 				var url = string.Format ("{0}/Data/Drivers", GetString (Resource.String.url));
-				var client = new HttpClient ();	
-				response = await client.GetStringAsync (url);
+				using (var client = new HttpClient ()) {
+					response = await client.GetStringAsync (url);
+				}
 
 			} catch (Exception) {
 			}

@@ -64,9 +64,9 @@ namespace ECO
 		protected override void OnPause ()
 		{
 			base.OnPause ();
-			// _map is dereferenced without a null check, so this relies on SetupMapIfNeeded having
-			// produced a map by now.
-			_map.MyLocationEnabled = false;
+			// _map stays null while the map services give no map.
+			if (_map != null)
+				_map.MyLocationEnabled = false;
 		}
 		
 		private void CameraChanges (object sender, GoogleMap.CameraChangeEventArgs e)
@@ -80,7 +80,8 @@ namespace ECO
 		{
 			base.OnResume ();
 			SetupMapIfNeeded ();
-			_map.MyLocationEnabled = false;
+			if (_map != null)
+				_map.MyLocationEnabled = false;
 		}
 
 		private void addMarker (double _lat, double _lng)
@@ -135,18 +136,22 @@ namespace ECO
 		}
 		
 		/// <summary>
-		/// async void: exceptions from the request or the JSON parsing are not caught here. It is
-		/// also the retry action of both error dialogs.
+		/// async void: a failed request gives a null response and a reply that is no position is
+		/// treated the same way. It is also the retry action of both error dialogs.
 		/// </summary>
 		async void GetLastPosition ()
 		{
 			if (EcoApp.IS_CONNECTED (this)) {
 				SetProgressBarIndeterminateVisibility (true);
 				var response = await GetPositionTask ();
-				// A null or empty response means the request failed; the retry dialog is shown and
-				// the spinner stopped.
-				if (!string.IsNullOrEmpty (response)) {				
-					var obj = JsonConvert.DeserializeObject<Track> (response);
+				Track obj = null;
+				try {
+					obj = string.IsNullOrEmpty (response) ? null : JsonConvert.DeserializeObject<Track> (response);
+				} catch (JsonException) {
+				}
+				// A null, empty or unreadable response means the request failed; the retry dialog is
+				// shown and the spinner stopped.
+				if (obj != null) {				
 					addMarker (obj.LATITUDE, obj.LONGITUDE);
 					SetProgressBarIndeterminateVisibility (false);
 				} else {

@@ -39,8 +39,8 @@ namespace ECO
 		}
 		
 		/// <summary>
-		/// async void: a failure inside the POST is not caught. The stored registered-on-server
-		/// flag follows only the HTTP status.
+		/// async void: a failed POST comes back as a non-success response. The stored
+		/// registered-on-server flag follows only the HTTP status.
 		/// </summary>
 		private async void RegisterDevice (Context context, string regID)
 		{

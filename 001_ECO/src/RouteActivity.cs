@@ -580,11 +580,11 @@ namespace ECO
         }
 
         /// <summary>
-        /// The parameter hides the field of the same name; this method only sets the banner and
-        /// never changes the field.
+        /// The parameter hides the field of the same name, so the field is set through this.
         /// </summary>
         private void ShowPrivate(bool IsPrivate)
         {
+            this.IsPrivate = IsPrivate;
             if (IsPrivate)
             {
                 privateContainer.Visibility = ViewStates.Visible;
@@ -625,7 +625,7 @@ namespace ECO
                             CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_message_header), GetString(Resource.String.no_connection_message), GetString(Resource.String.no), GetString(Resource.String.yes), MarkTrip).Show();
                         });
                     }
-                    
+                    break;
                 }
             }
         }
@@ -638,8 +638,8 @@ namespace ECO
 
             // The server reply is compared after trimming and removing double quotes, so both OK
             // and a JSON string "OK" count as success. Any other reply leaves the local trip, the
-            // banner and the popup unchanged. A null result would throw here.
-            if (string.Equals(result.Trim().Replace("\"", string.Empty), "OK"))
+            // banner and the popup unchanged, as does a failed request (null).
+            if (string.Equals(result?.Trim().Replace("\"", string.Empty), "OK"))
             {
                 RouteItem item = EcoApp.RouteItems.FirstOrDefault(m => (m.ID == ROUTE_ID)) ?? new RouteItem();
                 // A negative tag id marks the trip private and any tag id of zero or more makes it
@@ -667,8 +667,7 @@ namespace ECO
 
         private async Task<string> MarkTripTask(long TagID, long TripID)
         {
-            // Unlike the detail request, a slash is added after the base address here.
-            string URI = string.Format("{0}/Data/MarkTrip?Tag={1}&TripId={2}", GetString(Resource.String.main_IP), TagID, TripID);
+            string URI = string.Format("{0}Data/MarkTrip?Tag={1}&TripId={2}", GetString(Resource.String.main_IP), TagID, TripID);
             string result = await APITask.GetData(URI);
 
             return result;

@@ -67,11 +67,18 @@ namespace ECO
 
                 string data = await GetPositionTask();
 
-                if (!string.IsNullOrEmpty(data))
+                RouteMap.Response obj = null;
+                try
                 {
-                    RouteMap.Response obj = Newtonsoft.Json.JsonConvert.DeserializeObject<RouteMap.Response>(data);
-                    // The response must carry START, END and BEHAVES; a missing one throws here
-                    // and the spinner stays visible.
+                    obj = string.IsNullOrEmpty(data) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<RouteMap.Response>(data);
+                }
+                catch (JsonException)
+                {
+                }
+
+                // The response must carry START, END and BEHAVES.
+                if (obj != null && obj.START != null && obj.END != null && obj.BEHAVES != null)
+                {
                     addPolyline(obj.POLYLINE, obj.START.ADDR, obj.END.ADDR ,obj.START.DATE,obj.END.DATE,obj.BEHAVES);
                     this.SetProgressBarIndeterminateVisibility(false);
                    
@@ -79,7 +86,8 @@ namespace ECO
                 }
                 else
                 {
-                    // On an empty reply the dialog offers a retry that reruns this whole method.
+                    // On an empty or unreadable reply the dialog offers a retry that reruns this
+                    // whole method.
                     this.RunOnUiThread(co);
                     this.SetProgressBarIndeterminateVisibility(false);
                 }
@@ -140,8 +148,9 @@ namespace ECO
             base.OnPause();
 
         
-            // Throws if the map was never obtained, since _map is still null then.
-            _map.MyLocationEnabled = false;
+            // _map is still null if the map was never obtained.
+            if (_map != null)
+                _map.MyLocationEnabled = false;
         }
 
 
@@ -161,7 +170,8 @@ namespace ECO
 			SetupMapIfNeeded ();
 
 		
-            _map.MyLocationEnabled = false;
+            if (_map != null)
+                _map.MyLocationEnabled = false;
 		}
 
 
@@ -174,9 +184,11 @@ namespace ECO
         {
             LatLngBounds.Builder bounds = new LatLngBounds.Builder();
 
-            // The decoder returns null for an empty string, and First() throws on an empty list,
-            // so the route must have at least one point.
+            // The decoder returns null for an empty string and an empty list for a malformed one;
+            // a route without points has nothing to draw.
             List<LatLng> points = PolylineDecoder.DecodePolylinePoints(_encoded_polyline);
+            if (points == null || points.Count == 0)
+                return;
             PolylineOptions line = new PolylineOptions().InvokeWidth(10).InvokeColor(Android.Graphics.Color.Red);
 
                 foreach (LatLng point in points)

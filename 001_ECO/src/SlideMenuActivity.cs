@@ -79,6 +79,9 @@ namespace ECO
 				// The await may resume off the UI thread; the fragment methods below marshal to it
 				// themselves, except NoData, which is wrapped here.
 				var json_data = await DownloadRankTask ();
+				// The screen may have been left during the download; its fragment has no activity then.
+				if (Frag.Activity == null)
+					return;
 				if (!string.IsNullOrEmpty (json_data)) {			
 					var json_list = JsonConvert.DeserializeObject<List<RankItem>> (json_data);
 					// The adapter reads EcoApp.RankItems, so the list is stored there before the
@@ -204,6 +207,9 @@ namespace ECO
 		{
 			base.OnAttach (activity);
 			rankListener = (RankListener)activity;
+			// Android recreates the fragment through the parameterless constructor, which sets no context.
+			if (_context == null)
+				_context = activity;
 		}
 
 		/// <summary>

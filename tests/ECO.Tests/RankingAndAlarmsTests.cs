@@ -61,7 +61,7 @@ namespace ECO.Tests
 			Assert.Contains("GET Data/Alarms?DriverId=7", phone.Backend.Requests);
 			var rows = screen.Substring(screen.IndexOf("alarms_list"));
 			Assert.Contains("row 0:\n    newAlarmStatus\n    img_alarm_type img=icon_evt_obd_online\n    tb_alarm_date \"14.12.2026 07:35\" font=bold\n    tb_alarm_desc \"Wpięcie urządzenia\"", rows);
-			Assert.Contains("row 1:\n    img_alarm_type img=icon_evt_obd\n    tb_alarm_date \"13.12.2026 09:40\" font=bold\n    tb_alarm_desc font=normal", rows);
+			Assert.Contains("row 1:\n    img_alarm_type img=icon_evt_obd\n    tb_alarm_date \"13.12.2026 09:40\" font=bold\n    tb_alarm_desc \"OBD\" font=normal", rows);
 			Assert.Contains("row 2:\n    img_alarm_type img=icon_evt_obd_offline\n    tb_alarm_date \"12.12.2026 18:02\" font=bold\n    tb_alarm_desc \"Wypięcie urządzenia\"", rows);
 			Assert.DoesNotContain("no_alarms", screen);
 

@@ -82,7 +82,14 @@ namespace ECO.Tests
 			using var phone = OnRoutesTab();
 			phone.Do("item list 1");
 
-			var screen = phone.Do("tap itmMarkTrip");
+			phone.StopBackend();
+			phone.Do("tap itmMarkTrip");
+			var screen = phone.Do("popup 1");
+			Assert.StartsWith("== RouteActivity ==\ntitle \"TRASA\" font=bold [up]\n", screen);
+			Assert.DoesNotContain("privateMessage", screen);
+			phone.StartBackend();
+
+			screen = phone.Do("tap itmMarkTrip");
 			Assert.Contains("popup: 0 \"Wszystkie\" | 1 \"Bez tagów\" | 2 \"Dojazd\" | 3 \"Klient\"", screen);
 			screen = phone.Do("popup 1");
 
