@@ -173,8 +173,9 @@ namespace ECO
 				// as that collection while the requests run.
 				RouteItem route = EcoApp.RouteItems[checkedPositions.KeyAt(i)];
 				// Requests run one after another. The local route is updated whatever the response
-				// text is.
+				// text is, unless the request failed.
 				string response = await MarkTripTask(selectedTag, route.ID);	
+				if (response == null) { continue; }
 				if (selectedTag > 0)
 				{
 					route.TAG = TagName;

@@ -123,6 +123,13 @@ namespace ECO.Tests
 			Assert.DoesNotContain("[checked]", screen);
 			Assert.DoesNotContain("selection actions", screen);
 
+			phone.StopBackend();
+			phone.Do("longpress list 0");
+			screen = phone.Do("menu Dojazd");
+			Assert.Equal(2, Regex.Matches(screen, "tbTag \"Klient\" bg=regeln2").Count);
+			Assert.DoesNotContain("Dojazd\" bg", screen);
+			phone.StartBackend();
+
 			phone.Do("net off");
 			phone.Do("longpress list 0");
 			screen = phone.Do("menu 0");
