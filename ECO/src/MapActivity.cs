@@ -155,11 +155,11 @@ namespace ECO
 					addMarker (obj.LATITUDE, obj.LONGITUDE);
 					SetProgressBarIndeterminateVisibility (false);
 				} else {
-					RunOnUiThread (() => {ch ();});
+					RunOnUiThread (() => {ShowDownloadError ();});
 					SetProgressBarIndeterminateVisibility (false);
 				}
 			} else
-				RunOnUiThread (() => {ci ();});
+				RunOnUiThread (() => {ShowConnectionError ();});
 			
 		}
 
@@ -183,14 +183,14 @@ namespace ECO
 			OverridePendingTransition (Resource.Animation.push_right_in, Resource.Animation.push_right_out);
 		}
 		
-		private void ch ()
+		private void ShowDownloadError ()
 		{
-			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.map_err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), new Action (GetLastPosition)).Show ();
+			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.map_err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), GetLastPosition).Show ();
 		}
 		
-		private void ci ()
+		private void ShowConnectionError ()
 		{
-			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), new Action (GetLastPosition)).Show ();
+			CustomDialog.CustomAlertDialog (this, GetString (Resource.String.map_err_title), GetString (Resource.String.err_desc), GetString (Resource.String.btn_goback), GetString (Resource.String.btn_retry), GetLastPosition).Show ();
 		}
 	}
 	

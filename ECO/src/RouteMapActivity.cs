@@ -88,12 +88,12 @@ namespace ECO
                 {
                     // On an empty or unreadable reply the dialog offers a retry that reruns this
                     // whole method.
-                    this.RunOnUiThread(co);
+                    this.RunOnUiThread(ShowDownloadError);
                     this.SetProgressBarIndeterminateVisibility(false);
                 }
             }
             else
-                this.RunOnUiThread(cp);
+                this.RunOnUiThread(ShowConnectionError);
           
         }
 
@@ -392,7 +392,7 @@ namespace ECO
         /// <summary>
         /// Server-failure dialog; its retry reruns GetLastPosition.
         /// </summary>
-        void co()
+        void ShowDownloadError()
         {
             CustomDialog.CustomAlertDialog(this, GetString(Resource.String.info),
                                        GetString(Resource.String.msg_server_nok),
@@ -403,7 +403,7 @@ namespace ECO
         /// <summary>
         /// No-connection dialog, shown before any request is sent.
         /// </summary>
-        void cp()
+        void ShowConnectionError()
         {
             CustomDialog.CustomAlertDialog(this, GetString(Resource.String.info),
                                GetString(Resource.String.cnx_error),

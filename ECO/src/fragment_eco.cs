@@ -64,18 +64,18 @@ namespace ECO
 		{
 			// Each bar is percent of max wide and keeps the height read in OnCreateView. Example:
 			// 40 percent of a 1000 px max gives a 400 px bar.
-			var para = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.SPEED, max), height);
-			slideSpeed.LayoutParameters = para;
-			var para_ = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.ACCELERATION, max), height);
-			slideAccelerate.LayoutParameters = para_;
-            var para__ = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.BRAKING, max), height);
-            slideBreak.LayoutParameters = para__;
-            var para___ = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.CURVE, max), height);
-            slideCurve.LayoutParameters = para___;
-            var para____ = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.RPM, max), height);
-            slideRpm.LayoutParameters = para____;
-            var para_____ = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.IDLING, max), height);
-            slideIdling.LayoutParameters = para_____;
+			var lpSpeed = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.SPEED, max), height);
+			slideSpeed.LayoutParameters = lpSpeed;
+			var lpAcc = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.ACCELERATION, max), height);
+			slideAccelerate.LayoutParameters = lpAcc;
+            var lpBr = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.BRAKING, max), height);
+            slideBreak.LayoutParameters = lpBr;
+            var lpCur = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.CURVE, max), height);
+            slideCurve.LayoutParameters = lpCur;
+            var lpRpm = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.RPM, max), height);
+            slideRpm.LayoutParameters = lpRpm;
+            var lpIdl = new LinearLayout.LayoutParams(GetWidthFromPercent(EcoApp.Eco_Item.IDLING, max), height);
+            slideIdling.LayoutParameters = lpIdl;
             tbEcoIndex.Text = EcoApp.Eco_Item.ECO_DRIVING_INDEX;
 			tbNumberItems.Text = EcoApp.Eco_Item.EVENT_COUNT;
 			tbDistanceECO.Text = EcoApp.Eco_Item.DISTANCE;
@@ -189,16 +189,16 @@ namespace ECO
             // Same parse rule as in ChangeData: empty means 0, and non-numeric text throws.
             int val = !String.IsNullOrEmpty(EcoApp.Eco_Item.ECO_DRIVING_INDEX) ? int.Parse(EcoApp.Eco_Item.ECO_DRIVING_INDEX) : 0;
             tbEcoIndex.SetTextColor(Resources.GetColor(GetBGSL_ALL(val)));
-            TextView ECO_NORMAL_FORMAT = view.FindViewById<TextView>(Resource.Id.tbDynamicBehaviour);
-            TextView ECO_NORMAL_FORMAT_ = view.FindViewById<TextView>(Resource.Id.ECO_NORMAL_FORMAT);
-            TextView ECO_NORMAL_FORMAT__ = view.FindViewById<TextView>(Resource.Id.tbDistance);
-            TextView ECO_BOLD_FORMAT_ = view.FindViewById<TextView>(Resource.Id.ECO_BOLD_FORMAT);
-            TextView ECO_BOLD_FORMAT__ = view.FindViewById<TextView>(Resource.Id.tbEcoIndexText);
+            TextView tbDynamicBehaviour = view.FindViewById<TextView>(Resource.Id.tbDynamicBehaviour);
+            TextView ECO_NORMAL_FORMAT = view.FindViewById<TextView>(Resource.Id.ECO_NORMAL_FORMAT);
+            TextView tbDistance = view.FindViewById<TextView>(Resource.Id.tbDistance);
+            TextView ECO_BOLD_FORMAT = view.FindViewById<TextView>(Resource.Id.ECO_BOLD_FORMAT);
+            TextView tbEcoIndexText = view.FindViewById<TextView>(Resource.Id.tbEcoIndexText);
+            tbDynamicBehaviour.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
             ECO_NORMAL_FORMAT.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
-            ECO_NORMAL_FORMAT_.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
-            ECO_NORMAL_FORMAT__.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
-            ECO_BOLD_FORMAT_.SetTypeface(EcoApp.GetFontBold(_context), TypefaceStyle.Normal);
-            ECO_BOLD_FORMAT__.SetTypeface(EcoApp.GetFontBold(_context), TypefaceStyle.Normal);
+            tbDistance.SetTypeface(EcoApp.GetFontNormal(_context), TypefaceStyle.Normal);
+            ECO_BOLD_FORMAT.SetTypeface(EcoApp.GetFontBold(_context), TypefaceStyle.Normal);
+            tbEcoIndexText.SetTypeface(EcoApp.GetFontBold(_context), TypefaceStyle.Normal);
             TextView ECO_BEHAVES_STYLE_FORMAT = view.FindViewById<TextView>(Resource.Id.ECO_BEHAVES_STYLE_FORMAT);
             TextView ECO_BEHAVES_STYLE_FORMAT_ = view.FindViewById<TextView>(Resource.Id.ECO_BEHAVES_STYLE_FORMAT_);
             TextView ECO_BEHAVES_STYLE_FORMAT__ = view.FindViewById<TextView>(Resource.Id.ECO_BEHAVES_STYLE_FORMAT__);
