@@ -149,7 +149,7 @@ namespace ECO
 			this._HomeIndicator._SlidingMenu = SlidingMenu;
 			this._HomeIndicator.SetViewPager(this._HomePager);
 			
-			SlidingMenu.TouchModeAbove = TouchMode.TouchmodeFullscreen;
+			SlidingMenu.TouchModeAbove = TouchMode.Fullscreen;
 			
 			var textView = FindViewById<TextView> (Resource.Id.RoutesText);
 			textView.SetTypeface (EcoApp.GetFontNormal (this), TypefaceStyle.Normal);

@@ -38,7 +38,7 @@ namespace ECO
                     {
                         // Bit 5 (32) of each chunk marks that more chunks follow; the low 5 bits
                         // are added least significant first.
-                        next5bits = (int)polylinechars[index++] - 63;
+                        next5bits = polylinechars[index++] - 63;
                         sum |= (next5bits & 31) << shifter;
                         shifter += 5;
                     } while (next5bits >= 32 && index < polylinechars.Length);
@@ -57,7 +57,7 @@ namespace ECO
                     shifter = 0;
                     do
                     {
-                        next5bits = (int)polylinechars[index++] - 63;
+                        next5bits = polylinechars[index++] - 63;
                         sum |= (next5bits & 31) << shifter;
                         shifter += 5;
                     } while (next5bits >= 32 && index < polylinechars.Length);

@@ -363,7 +363,7 @@ namespace ECO
                         if (EcoApp.DOWNLOAD_MAP(this))
                         {
                             //Generate map image from map URL
-                            int max_w = Resources.DisplayMetrics.WidthPixels - (int)(20 * Resources.DisplayMetrics.Density); ;
+                            int max_w = Resources.DisplayMetrics.WidthPixels - (int)(20 * Resources.DisplayMetrics.Density);
                             // The map picture keeps a fixed aspect of 0.46875 of its width; a 1020
                             // px wide image gets a height of 478 px after truncation.
                             int max_h = (int)(max_w * 0.46875);

@@ -22,7 +22,7 @@ namespace ECO
 			this.items = new List<string>();
 			foreach (var item in items)
 				{
-					this.items.Add (item.ToString());
+					this.items.Add (item);
 				}
 			this.context = context;
 		}
@@ -64,7 +64,7 @@ namespace ECO
 			TextView vt = view.FindViewById<TextView>(Resource.Id.spinner_text);
 			vt.Text = item;
 			vt.SetTypeface(EcoApp.GetFontNormal(context), TypefaceStyle.Normal);
-			vt.SetTextColor (new Color (255,255,255));
+			vt.SetTextColor (Color.White);
 			return view;
 		}
 

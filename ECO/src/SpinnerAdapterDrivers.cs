@@ -84,7 +84,7 @@ namespace ECO
 			var tbTitle = v.FindViewById<TextView> (Resource.Id.tbSpinnerItem);
 			tbTitle.Text = item.login;
 			tbTitle.SetTypeface (EcoApp.GetFontNormal (context), Android.Graphics.TypefaceStyle.Normal);
-			tbTitle.SetTextColor (new Color (255, 255, 255));
+			tbTitle.SetTextColor (Color.White);
 
 
 			return v;

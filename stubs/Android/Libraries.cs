@@ -20,11 +20,7 @@ namespace SlidingMenuSharp
 	public enum TouchMode
 	{
 		Margin = 0,
-		Fullscreen = 1,
-		None = 2,
-		TouchmodeMargin = 0,
-		TouchmodeFullscreen = 1,
-		TouchmodeNone = 2
+		Fullscreen = 1
 	}
 
 	/// <summary>Holds the menu behind the content; shown or shut by the activity.</summary>
