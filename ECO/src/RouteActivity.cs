@@ -523,9 +523,9 @@ namespace ECO
             //--------------------
 
             //-----menu popup-----
-            var item1 = menu.FindItem(Resource.Id.itmMarkTrip);
+            var markTripItem = menu.FindItem(Resource.Id.itmMarkTrip);
             // The custom container replaces the default look of the mark-trip menu item.
-            item1.SetActionView(lt);
+            markTripItem.SetActionView(lt);
             //--------------------
 
             _menu = menu;
